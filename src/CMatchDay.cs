@@ -58,7 +58,7 @@ namespace TBM2010
 					{
 						this.today_games[i] = game;
 						this.today_games[i].day = this.day;
-						this.today_games_ID[i] = game.ID;
+						this.today_games_ID[i] = (int)game.ID;
 						result = true;
 						return result;
 					}

@@ -34,7 +34,7 @@ namespace TBM2010
             }
             for (int i1 = 0; i1 < variants; ++i1)
             {
-                uint max = 0;
+                int max = 0;
                 int max1 = 0;
                 // 150 marks that no available rookie was found in this pass. In that case the
                 // matching abc slot is left unassigned.

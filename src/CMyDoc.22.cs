@@ -187,13 +187,13 @@ public partial class CMyDoc : IDisposable
                     if ((int) this.NBATeams[def.myTeam].s_fastb < (int) this.NBATeams[def.myTeam].fastbreak)
                     {
                       this.NBATeams[def.myTeam].s_fastb = this.NBATeams[def.myTeam].fastbreak;
-                      this.AddRecord(this.RecSeasonGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (CPlayer)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
+                      this.AddRecord(this.RecSeasonGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (string)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
                     }
                   }
                   else if (!this.all_rookie_game && !this.all_star_game && (int) this.NBATeams[def.myTeam].p_fastb < (int) this.NBATeams[def.myTeam].fastbreak)
                   {
                     this.NBATeams[def.myTeam].p_fastb = this.NBATeams[def.myTeam].fastbreak;
-                    this.AddRecord(this.RecPlayOffGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (CPlayer)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
+                    this.AddRecord(this.RecPlayOffGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (string)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
                   }
                   this.NBATeams[def.myTeam].fastbreak = (short) 0;
                 }
@@ -369,13 +369,13 @@ public partial class CMyDoc : IDisposable
                     if ((int) this.NBATeams[def.myTeam].s_fastb < (int) this.NBATeams[def.myTeam].fastbreak)
                     {
                       this.NBATeams[def.myTeam].s_fastb = this.NBATeams[def.myTeam].fastbreak;
-                      this.AddRecord(this.RecSeasonGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (CPlayer)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
+                      this.AddRecord(this.RecSeasonGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (string)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
                     }
                   }
                   else if (!this.all_rookie_game && !this.all_star_game && (int) this.NBATeams[def.myTeam].p_fastb < (int) this.NBATeams[def.myTeam].fastbreak)
                   {
                     this.NBATeams[def.myTeam].p_fastb = this.NBATeams[def.myTeam].fastbreak;
-                    this.AddRecord(this.RecPlayOffGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (CPlayer)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
+                    this.AddRecord(this.RecPlayOffGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (string)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
                   }
                   this.NBATeams[def.myTeam].fastbreak = (short) 0;
                 }
@@ -561,13 +561,13 @@ public partial class CMyDoc : IDisposable
                   if ((int) this.NBATeams[def.myTeam].s_fastb < (int) this.NBATeams[def.myTeam].fastbreak)
                   {
                     this.NBATeams[def.myTeam].s_fastb = this.NBATeams[def.myTeam].fastbreak;
-                    this.AddRecord(this.RecSeasonGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (CPlayer)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
+                    this.AddRecord(this.RecSeasonGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (string)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
                   }
                 }
                 else if (!this.all_rookie_game && !this.all_star_game && (int) this.NBATeams[def.myTeam].p_fastb < (int) this.NBATeams[def.myTeam].fastbreak)
                 {
                   this.NBATeams[def.myTeam].p_fastb = this.NBATeams[def.myTeam].fastbreak;
-                  this.AddRecord(this.RecPlayOffGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (CPlayer)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
+                  this.AddRecord(this.RecPlayOffGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (string)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
                 }
                 this.NBATeams[def.myTeam].fastbreak = (short) 0;
               }
@@ -726,13 +726,13 @@ public partial class CMyDoc : IDisposable
                   if ((int) this.NBATeams[def.myTeam].s_fastb < (int) this.NBATeams[def.myTeam].fastbreak)
                   {
                     this.NBATeams[def.myTeam].s_fastb = this.NBATeams[def.myTeam].fastbreak;
-                    this.AddRecord(this.RecSeasonGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (CPlayer)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
+                    this.AddRecord(this.RecSeasonGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (string)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
                   }
                 }
                 else if (!this.all_rookie_game && !this.all_star_game && (int) this.NBATeams[def.myTeam].p_fastb < (int) this.NBATeams[def.myTeam].fastbreak)
                 {
                   this.NBATeams[def.myTeam].p_fastb = this.NBATeams[def.myTeam].fastbreak;
-                  this.AddRecord(this.RecPlayOffGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (CPlayer)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
+                  this.AddRecord(this.RecPlayOffGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (string)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
                 }
                 this.NBATeams[def.myTeam].fastbreak = (short) 0;
               }
@@ -1166,13 +1166,13 @@ public partial class CMyDoc : IDisposable
                   if ((int) this.NBATeams[def.myTeam].s_fastb < (int) this.NBATeams[def.myTeam].fastbreak)
                   {
                     this.NBATeams[def.myTeam].s_fastb = this.NBATeams[def.myTeam].fastbreak;
-                    this.AddRecord(this.RecSeasonGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (CPlayer)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
+                    this.AddRecord(this.RecSeasonGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (string)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
                   }
                 }
                 else if (!this.all_rookie_game && !this.all_star_game && (int) this.NBATeams[def.myTeam].p_fastb < (int) this.NBATeams[def.myTeam].fastbreak)
                 {
                   this.NBATeams[def.myTeam].p_fastb = this.NBATeams[def.myTeam].fastbreak;
-                  this.AddRecord(this.RecPlayOffGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (CPlayer)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
+                  this.AddRecord(this.RecPlayOffGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (string)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
                 }
                 this.NBATeams[def.myTeam].fastbreak = (short) 0;
               }
@@ -1415,13 +1415,13 @@ public partial class CMyDoc : IDisposable
                   if ((int) this.NBATeams[def.myTeam].s_fastb < (int) this.NBATeams[def.myTeam].fastbreak)
                   {
                     this.NBATeams[def.myTeam].s_fastb = this.NBATeams[def.myTeam].fastbreak;
-                    this.AddRecord(this.RecSeasonGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (CPlayer)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
+                    this.AddRecord(this.RecSeasonGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (string)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
                   }
                 }
                 else if (!this.all_rookie_game && !this.all_star_game && (int) this.NBATeams[def.myTeam].p_fastb < (int) this.NBATeams[def.myTeam].fastbreak)
                 {
                   this.NBATeams[def.myTeam].p_fastb = this.NBATeams[def.myTeam].fastbreak;
-                  this.AddRecord(this.RecPlayOffGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (CPlayer)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
+                  this.AddRecord(this.RecPlayOffGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (string)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
                 }
                 this.NBATeams[def.myTeam].fastbreak = (short) 0;
               }
@@ -1579,13 +1579,13 @@ public partial class CMyDoc : IDisposable
                   if ((int) this.NBATeams[def.myTeam].s_fastb < (int) this.NBATeams[def.myTeam].fastbreak)
                   {
                     this.NBATeams[def.myTeam].s_fastb = this.NBATeams[def.myTeam].fastbreak;
-                    this.AddRecord(this.RecSeasonGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (CPlayer)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
+                    this.AddRecord(this.RecSeasonGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (string)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
                   }
                 }
                 else if (!this.all_rookie_game && !this.all_star_game && (int) this.NBATeams[def.myTeam].p_fastb < (int) this.NBATeams[def.myTeam].fastbreak)
                 {
                   this.NBATeams[def.myTeam].p_fastb = this.NBATeams[def.myTeam].fastbreak;
-                  this.AddRecord(this.RecPlayOffGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (CPlayer)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
+                  this.AddRecord(this.RecPlayOffGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (string)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
                 }
                 this.NBATeams[def.myTeam].fastbreak = (short) 0;
               }
@@ -2091,13 +2091,13 @@ public partial class CMyDoc : IDisposable
                     if ((int) this.NBATeams[def.myTeam].s_fastb < (int) this.NBATeams[def.myTeam].fastbreak)
                     {
                       this.NBATeams[def.myTeam].s_fastb = this.NBATeams[def.myTeam].fastbreak;
-                      this.AddRecord(this.RecSeasonGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (CPlayer)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
+                      this.AddRecord(this.RecSeasonGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (string)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
                     }
                   }
                   else if (!this.all_rookie_game && !this.all_star_game && (int) this.NBATeams[def.myTeam].p_fastb < (int) this.NBATeams[def.myTeam].fastbreak)
                   {
                     this.NBATeams[def.myTeam].p_fastb = this.NBATeams[def.myTeam].fastbreak;
-                    this.AddRecord(this.RecPlayOffGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (CPlayer)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
+                    this.AddRecord(this.RecPlayOffGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (string)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
                   }
                   this.NBATeams[def.myTeam].fastbreak = (short) 0;
                 }
@@ -2136,13 +2136,13 @@ public partial class CMyDoc : IDisposable
                     if ((int) this.NBATeams[def.myTeam].s_fastb < (int) this.NBATeams[def.myTeam].fastbreak)
                     {
                       this.NBATeams[def.myTeam].s_fastb = this.NBATeams[def.myTeam].fastbreak;
-                      this.AddRecord(this.RecSeasonGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (CPlayer)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
+                      this.AddRecord(this.RecSeasonGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (string)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
                     }
                   }
                   else if (!this.all_rookie_game && !this.all_star_game && (int) this.NBATeams[def.myTeam].p_fastb < (int) this.NBATeams[def.myTeam].fastbreak)
                   {
                     this.NBATeams[def.myTeam].p_fastb = this.NBATeams[def.myTeam].fastbreak;
-                    this.AddRecord(this.RecPlayOffGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (CPlayer)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
+                    this.AddRecord(this.RecPlayOffGameFastbreak, (int)this.NBATeams[def.myTeam].fastbreak, (string)null, this.NBATeams[def.myTeam].fullName(), this.thisGame);
                   }
                   this.NBATeams[def.myTeam].fastbreak = (short) 0;
                 }

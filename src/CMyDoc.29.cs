@@ -6,45 +6,6 @@ using System.Management;
 
 namespace TBM2010 {
     public partial class  CMyDoc: IDisposable {
-        public bool eng ;
-        public short freq ;
-        [XmlIgnore]
-        public  TacticsOrder to ;
-        public bool all_star_game ;
-        public bool all_rookie_game ;
-        public  CTeam [] NBATeams;                 //команды
-        public  CRecord [] RecSeasonGameFastbreak; //рекорд сезона за игру по быстрым атакам
-        public  CRecord [] RecPlayOffGameFastbreak; //рекорд плэйоффов за игру по быстрым атакам
-        [XmlIgnore]
-        public  Image ball ;
-        [XmlIgnore]
-        public readonly CMyTimer mt ;                  //время
-        [XmlIgnore]
-        public  CMatch thisGame ;
-        [XmlIgnore]
-        public  CTeam home_t;                      //хозяева
-        [XmlIgnore]
-        public  CTeam away_t;                      //гости
-        [XmlIgnore]
-        public  bool home_attack ;                 //переменная указывает какая базка сейчас атакует
-        public int action ;
-        [XmlIgnore]
-        public  ListBox ekran ;                    //экран  ListBox !!!!!!!!!!!!!   ниже все его кнопки
-        [XmlIgnore]
-        public  Button but ;
-        [XmlIgnore]
-        public  Button but_timeout;
-        [XmlIgnore]
-        public  Button but_subs;
-        public int quat ;                          //номер четверти 1-я , 2-я и т.д.
-        [XmlIgnore]
-        public  CPlayer sporn;
-        public bool hrenvam ;                      //отмечает, что "замена" на экране написана
-        public bool playOff_game ;
-        public bool fastbr ;                       //признак Быстрого прорыва
-        public bool alley_oop ;                    //признак передача на добивание
-        [XmlIgnore]
-        public readonly Random rand ;
 
         //***********************************************************************************
         public void Fastbreak(CPlayer pl1,CPlayer pl2)

@@ -621,7 +621,7 @@ namespace TBM2010
 						CRecord r = new CRecord();
 						r.record = record;
 						r.date = who.first_year.ToString() + "-" + ( year + 1 ).ToString();
-						r.unic = who.ID;
+						r.unic = (int)who.ID;
 						r.who = who.fullName();
 						r.avaliable = true;
 

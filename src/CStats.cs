@@ -433,6 +433,11 @@ namespace TBM2010
             }
         }
 
+        //стареем: статистика сезона с возрастом игрока не меняется
+        public void Stareem(int season)
+        {
+        }
+
         public void Dispose()
         {
             Dispose(true);

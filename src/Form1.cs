@@ -2105,7 +2105,7 @@ namespace TBM2010
             Stream mems = new MemoryStream(source, 0, source.Length);
             TextReader tr = new StringReader(resourcesFile.GetString("schema"));
             ChooseS.trS = tr;
-            ChooseS.ums = mems;
+            ChooseS.ums = (MemoryStream)mems;
             source = null;
             ChooseS.ShowDialog();
             this.Refresh();

@@ -9,7 +9,7 @@ namespace TBM2010
     /// Dialog listing free agents and free staff; radioButton1 shows players, radioButton2 shows
     /// staff, and the grid row index is used directly as the index into the matching list.
     /// </summary>
-    public class FormFA : Form
+    public partial class FormFA : Form
     {
         public bool eng;
         public ToolTip tt;

@@ -53,7 +53,7 @@ namespace TBM2010
                 // link text in place.
                 if (dataGridView1.CurrentRow.Index >= 0)
                 {
-                    numericUpDown1.Value = MyGame.freeAgents[dataGridView1.CurrentRow.Index].want_wage;
+                    numericUpDown1.Value = (decimal)MyGame.freeAgents[dataGridView1.CurrentRow.Index].want_wage;
                     numericUpDown2.Value = MyGame.freeAgents[dataGridView1.CurrentRow.Index].want_years;
                     numericUpDown3.Value = MyGame.freeAgents[dataGridView1.CurrentRow.Index].want_percent;
                     comboBox1.SelectedIndex = MyGame.freeAgents[dataGridView1.CurrentRow.Index].want_role;
@@ -93,7 +93,7 @@ namespace TBM2010
             {
                 // Staff take their wage from wageWant() and the year count is fixed at 2, so
                 // label2 is not relabelled here unless the spinner value actually changes.
-                numericUpDown1.Value = MyGame.freePerconal[dataGridView1.CurrentRow.Index].wageWant();
+                numericUpDown1.Value = (decimal)MyGame.freePerconal[dataGridView1.CurrentRow.Index].wageWant();
                 numericUpDown2.Value = two;
             }
             if (radioButton1.Checked)

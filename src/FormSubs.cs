@@ -771,6 +771,58 @@ namespace TBM2010
             }
         }
 
+        /*
+         * sub_C .. sub_PG
+         *
+         * Ставят выбранного игрока на позицию, как замена в движке (CMyDoc.25.cs).
+         */
+        private void sub_C(object sender, EventArgs e) { SubTo(0); }
+        private void sub_PF(object sender, EventArgs e) { SubTo(1); }
+        private void sub_SF(object sender, EventArgs e) { SubTo(2); }
+        private void sub_SG(object sender, EventArgs e) { SubTo(3); }
+        private void sub_PG(object sender, EventArgs e) { SubTo(4); }
+
+        public void SubTo(int pos)
+        {
+            int r = dataGridView1.CurrentRow.Index;
+            CPlayer pl = subs[r];
+            CPlayer old = subs[pos];
+            if (r == pos || pl == null)
+                return;
+            bool away = team.fullName() == MyGame.away_t.fullName();
+            CPlayer def = old.pers_def;
+            SetPos(pos, pl, away);
+            if (r < 5)
+            {
+                SetPos(r, old, away);
+                old.pers_def = pl.pers_def;
+            }
+            else if (away)
+            {
+                MyGame.away_subs[r - 5] = old;
+                MyGame.mt.aw_subs[r - 5] = old;
+            }
+            else
+            {
+                MyGame.home_subs[r - 5] = old;
+                MyGame.mt.ho_subs[r - 5] = old;
+            }
+            pl.pers_def = def;
+            Zapolnitel();
+        }
+
+        private void SetPos(int pos, CPlayer pl, bool away)
+        {
+            switch (pos)
+            {
+                case 0: team.C = pl; if (away) MyGame.mt.awC = pl; else MyGame.mt.hoC = pl; break;
+                case 1: team.PF = pl; if (away) MyGame.mt.awPF = pl; else MyGame.mt.hoPF = pl; break;
+                case 2: team.SF = pl; if (away) MyGame.mt.awSF = pl; else MyGame.mt.hoSF = pl; break;
+                case 3: team.SG = pl; if (away) MyGame.mt.awSG = pl; else MyGame.mt.hoSG = pl; break;
+                case 4: team.PG = pl; if (away) MyGame.mt.awPG = pl; else MyGame.mt.hoPG = pl; break;
+            }
+        }
+
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // Each click swaps between the home and away team, then rebuilds every row.

@@ -158,7 +158,7 @@ namespace TBM2010
                 if (who == "predl" && buffer_pl_predl[j] == null)
                 {
                     buffer_pl_predl[j] = pl;
-                    buffer_pl_predl_ID[j] = pl.ID;
+                    buffer_pl_predl_ID[j] = (int)pl.ID;
                     pl.avaliable = false;
                     // Must come after the slot is filled. AddString picks the side by looking for
                     // pl in buffer_pl_otvet, and otherwise files the name under predl.
@@ -168,7 +168,7 @@ namespace TBM2010
                 else if (who == "otvet" && buffer_pl_otvet[j] == null) // иначе добавляем игрока, как запрашиваемого
                 {
                     buffer_pl_otvet[j] = pl;
-                    buffer_pl_otvet_ID[j] = pl.ID;
+                    buffer_pl_otvet_ID[j] = (int)pl.ID;
                     pl.avaliable = false;
                     AddString(pl);
                     break;
@@ -188,7 +188,7 @@ namespace TBM2010
                 if (who == "predl" && buffer_pick_predl[j] == null)
                 {
                     buffer_pick_predl[j] = pick;
-                    buffer_pick_predl_ID[j] = pick.ID;
+                    buffer_pick_predl_ID[j] = (int)pick.ID;
                     // Same ordering rule as for players. AddString looks for the pick in
                     // buffer_pick_otvet.
                     AddString(pick);
@@ -197,7 +197,7 @@ namespace TBM2010
                 else if (who == "otvet" && buffer_pick_otvet[j] == null) // иначе добавляем игрока, как запрашиваемого
                 {
                     buffer_pick_otvet[j] = pick;
-                    buffer_pick_otvet_ID[j] = pick.ID;
+                    buffer_pick_otvet_ID[j] = (int)pick.ID;
                     AddString(pick);
                     break;
                 }
@@ -2005,12 +2005,12 @@ namespace TBM2010
             {
                 if (buffer_pick_predl[i] != null)
                 {
-                    short ragga = CMyDoc.MyGame.DraftPickValue(buffer_pick_predl[i]);
+                    int ragga = CMyDoc.MyGame.DraftPickValue(buffer_pick_predl[i]);
                     pr += ragga;
                 }
                 if (buffer_pick_otvet[i] != null)
                 {
-                    short ragga = CMyDoc.MyGame.DraftPickValue(buffer_pick_otvet[i]);
+                    int ragga = CMyDoc.MyGame.DraftPickValue(buffer_pick_otvet[i]);
                     pr -= ragga;
                 }
             }

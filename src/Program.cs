@@ -1,0 +1,22 @@
+using System;
+using System.Windows.Forms;
+
+namespace TBM2010
+{
+	static class Program
+	{
+		//текущая игра (та же, что Form1.MyGame и CMyDoc.MyGame)
+		public static CMyDoc MyGame
+		{
+			get { return CMyDoc.MyGame; }
+		}
+
+		[STAThread]
+		static void Main()
+		{
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			Application.Run(new Form1());
+		}
+	}
+}
