@@ -53,6 +53,11 @@ namespace TBM2010
 		public short fa_update; // флаг обновления списка FA (0 - не требуется, 1-нужно обновить, 2 - уже обновили)
 		[XmlIgnore]
 		public static CMyDoc MyGame = null;
+		// новая или загруженная игра становится текущей (CMyDoc.MyGame, Program.MyGame)
+		public CMyDoc()
+		{
+			MyGame = this;
+		}
         [XmlIgnore]
         public static PrivateFontCollection pfc;
 		public bool eng;

@@ -2338,6 +2338,7 @@ namespace TBM2010
         private void LoadData(System.Resources.ResourceManager rm)
         {
             MyGame.icon = _icon;
+            MyGame.logos = new Image[24];
             MyGame.logos[0] = (System.Drawing.Image)(rm.GetObject("logo_1"));
             MyGame.logos[1] = (System.Drawing.Image)(rm.GetObject("logo_2"));
             MyGame.logos[2] = (System.Drawing.Image)(rm.GetObject("logo_3"));
@@ -2366,7 +2367,7 @@ namespace TBM2010
             int i;
             int pos = 0;
             for (i = 0; i < path_logo.Length; i++)
-                if (path_logo[i] == '\\')
+                if (path_logo[i] == Path.DirectorySeparatorChar)
                     pos = i;
             path_logo = path_logo.Remove(pos);
             path_logo += @"\logos\logo_";
@@ -2738,7 +2739,7 @@ namespace TBM2010
             int index;
 
             string root_directory = Application.ExecutablePath;
-            for (index = root_directory.Length - 1; root_directory[index] != '\\'; index--)
+            for (index = root_directory.Length - 1; root_directory[index] != Path.DirectorySeparatorChar; index--)
                 ;
             root_directory = root_directory.Remove(index);
             return root_directory;

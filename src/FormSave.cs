@@ -708,7 +708,7 @@ namespace TBM2010
             // backslash in the path.
             temp = Application.ExecutablePath;
             for (i = 0; i < temp.Length; i++)
-                if (temp[i] == '\\')
+                if (temp[i] == Path.DirectorySeparatorChar)
                     this.lastInd = i;
             temp = temp.Remove(this.lastInd);
             temp += "\\saves";

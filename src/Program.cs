@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace TBM2010
 {
-	static class Program
+	public static class Program
 	{
 		//текущая игра (та же, что Form1.MyGame и CMyDoc.MyGame)
 		public static CMyDoc MyGame

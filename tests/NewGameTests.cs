@@ -1,0 +1,42 @@
+using Xunit;
+
+namespace TBM2010.Tests
+{
+    public class NewGameTests
+    {
+        [Fact]
+        public void DefaultLeagueGivesThirtyFullClubs()
+        {
+            var g = new CMyDoc();
+            g.eng = true;
+            g.Initialize(TestGame.League());
+            Assert.Equal(30, g.kolvo_teams);
+            for (int t = 0; t < 30; t++)
+            {
+                var team = g.NBATeams[t];
+                Assert.NotNull(team.bot_president);
+                Assert.NotNull(team.bot_manager);
+                Assert.NotNull(team.bot_headCoach);
+                Assert.InRange(System.Array.FindAll(team.roster, p => p != null).Length, 12, 15);
+            }
+        }
+
+        [Fact]
+        public void NewGameGivesTheUserHisClubAndEveryClubStaffAndASchedule()
+        {
+            var g = TestGame.Create(president: false, manager: true, headCoach: true);
+            Assert.Same(g, CMyDoc.MyGame);
+            Assert.Same(g, Program.MyGame);
+            Assert.Equal(31, g.kolvo_teams);
+            var mine = g.NBATeams[g.MyTeam];
+            Assert.Equal("Testers", mine.name);
+            Assert.True(mine.manager && mine.headCoach && !mine.president);
+            Assert.Same(g.user, mine.bot_headCoach);
+            Assert.NotNull(mine.bot_president);
+            for (int t = 0; t < g.kolvo_teams; t++)
+                Assert.NotNull(g.NBATeams[t].personal[0]);
+            Assert.NotNull(g.match_days[1]);
+            Assert.NotNull(g.rookies[0]);
+        }
+    }
+}
