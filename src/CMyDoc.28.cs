@@ -123,7 +123,8 @@ namespace TBM2010
                     this.mt.shot = 0x18;
                     // End_game's result decides what follows. 3 sets hrenvam, which is handled at
                     // the end of the method. Any other positive value ends the quarter, or sets
-                    // action 6 when a screen is shown. 0 lets the fast-break logic run.
+                    // action 6 when a screen is shown (the end of the match, 2, is posted at once).
+                    // 0 lets the fast-break logic run.
                     choice = this.End_game(def);
                     if (choice == 3)
                     {
@@ -133,7 +134,7 @@ namespace TBM2010
                     {
                         if ((choice > 0) && (choice != 3))
                         {
-                            if (this.ekran == null)
+                            if (this.ekran == null || choice == 2)
                             {
                                 this.Next_quat();
                                 return 1;
@@ -472,7 +473,7 @@ namespace TBM2010
                     {
                         if ((choice > 0) && (choice != 3))
                         {
-                            if (this.ekran == null)
+                            if (this.ekran == null || choice == 2)
                             {
                                 this.Next_quat();
                                 return 1;

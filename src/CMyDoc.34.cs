@@ -654,7 +654,6 @@ namespace TBM2010
 				tmp = Arcades[i];
 				CPlayer tmpP = new CPlayer();
 
-				tmpP.legend = true;
 				tmpP.name = (string)tmp["first_name"];
 				tmpP.surname = (string)tmp["last_name"];
 				tmpP.pos1 = (string)tmp["pos1"];

@@ -103,6 +103,7 @@ namespace TBM2010
             MyGame.Standings();
             fw = new FormWait();
             fw.MyGame = MyGame;
+            fw.New_Game3();
             fw.pictureBox1.Image = wait_picture();
             if (!eng)
                 fw.label1.Text = "Составление расписания ...";

@@ -659,6 +659,7 @@ namespace TBM2010
                 FormS.ShowDialog();
                 this.Refresh();
                 MyGame = FormS.MyGame;
+                CMyDoc.MyGame = MyGame;
                 if (MyGame != oldGame && FormS.ok)
                 {
                     saveDir = FormS.saveDir;
@@ -875,7 +876,7 @@ namespace TBM2010
                         && t0.bot_manager != null)
                         continue;
                     if (ik1 < 200 && t1 != null && t2 != null && t1.bot_headCoach != null 
-                        && t1.bot_manager == null && t2.bot_headCoach != null && t2.bot_manager == null && t0.headCoach)
+                        && t1.bot_manager == null && t2.bot_headCoach != null && t2.bot_manager == null && t0.bot_headCoach != null)
                         continue;
                     if (t1 == null && (t0 != t2) && (t0 != t3))
                         t1 = t0;
@@ -1742,7 +1743,8 @@ namespace TBM2010
             }
             if (!eng)
             {
-                System.Windows.Forms.MessageBox.Show("Некоторые игроки вашей команды были проданы. Проверьте вашу почту.");
+                if (zama[0] != null && team == MyGame.NBATeams[MyGame.user.myTeam])
+                    System.Windows.Forms.MessageBox.Show("Некоторые игроки вашей команды были проданы. Проверьте вашу почту.");
                 if (zama[0] != null)
                     MyGame.MessageAdd("Обмены", "Новости", team.fullName() + " не смогли рассчитаться" +
                         " со своими игроками и лигой по окончании сезона. Чтобы не допустить банкротства клуба, ассоциацией была устроена распродажа некоторых" +
@@ -1750,7 +1752,8 @@ namespace TBM2010
             }
             else
             {
-                System.Windows.Forms.MessageBox.Show("Some players of your team has been sold. Check up your mail.");
+                if (zama[0] != null && team == MyGame.NBATeams[MyGame.user.myTeam])
+                    System.Windows.Forms.MessageBox.Show("Some players of your team has been sold. Check up your mail.");
                 if (zama[0] != null)
                     MyGame.MessageAdd("Trades", "News", "The " + team.fullName() + " could not pay off with players" +
                         " and league by the season end. Some players have been sold from auction in favour of debt payment. Following players" +

@@ -496,7 +496,7 @@ namespace TBM2010
 			this.groupBox2.PerformLayout();
 			this.groupBox3.ResumeLayout(false);
 			this.groupBox3.PerformLayout();
-			this.Click += new System.EventHandler(this.Loading);
+			this.Load += new System.EventHandler(this.Loading);
 			((System.ComponentModel.ISupportInitialize)(this.numeric_perc)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.numeric_years)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.numeric_wage)).EndInit();

@@ -371,7 +371,7 @@ namespace TBM2010
 			{
 				if (!eng)
 				{
-					this.button_human.Text = "";
+					this.button_human.Text = "До конца";
 				}
 				else
 				{

@@ -7,11 +7,11 @@ namespace TBM2010
     {
         /// <summary>
         /// Runs one day of signings: first staff in freePerconal, then players in freeAgents, then
-        /// it refreshes the budget label. Both arrays hold 460 slots, and null entries are skipped.
+        /// it refreshes the budget label. Each loop runs to its array's length; null entries are skipped.
         /// </summary>
         public void After()
         {
-            for (int k = 0; k < 460; k++)
+            for (int k = 0; k < Program.MyGame.freePerconal.Length; k++)
             {
                 if (Program.MyGame.freePerconal[k] != null)
                 {
@@ -199,7 +199,7 @@ namespace TBM2010
             // Free-agent processing stops after day 117; the staff pass above runs until day 184.
             if (Program.MyGame.cur_day > 117)
                 return;
-            for (int d = 0; d < 460; d++)
+            for (int d = 0; d < Program.MyGame.freeAgents.Length; d++)
             {
                 if (Program.MyGame.freeAgents[d] != null)
                 {
@@ -353,7 +353,7 @@ namespace TBM2010
                                             int min = (int)Program.MyGame.freeAgents[d].polezn();
                                             int n = 1000;
                                             bool change = false;
-                                            for (int k = 0; k < 460; k++)
+                                            for (int k = 0; k < Program.MyGame.freeAgents.Length; k++)
                                             {
                                                 if (Program.MyGame.freeAgents[k] != null)
                                                 {
@@ -460,7 +460,7 @@ namespace TBM2010
                                             // agents the earlier one yields and the later one is
                                             // judged on its own turn. The user's team is exempt
                                             // from this check.
-                                            for (int s = d + 1; s < 460; s++)
+                                            for (int s = d + 1; s < Program.MyGame.freeAgents.Length; s++)
                                             {
                                                 // Any later agent bound for the same team, also due
                                                 // today, can send this signing to rollback when both
@@ -480,10 +480,9 @@ namespace TBM2010
                                         // FAtoTeam is not called in this case.
                                         Program.MyGame.freeAgents[d].avaliable = false;
                                         Program.MyGame.NBATeams[Program.MyGame.freeAgents[d].bestPr_team].player_plus++;
-                                        // budget_plus is raised only for teams other than the
-                                        // user's, and only when the user's team lacks the manager
-                                        // flag.
-                                        if (Program.MyGame.user.myTeam != Program.MyGame.freeAgents[d].bestPr_team && !Program.MyGame.NBATeams[Program.MyGame.user.myTeam].manager)
+                                        // budget_plus is raised for every team but the user's
+                                        // managed one, whose offer already reserved it (FormFA.3).
+                                        if (Program.MyGame.user.myTeam != Program.MyGame.freeAgents[d].bestPr_team || !Program.MyGame.NBATeams[Program.MyGame.user.myTeam].manager)
                                             Program.MyGame.NBATeams[Program.MyGame.freeAgents[d].bestPr_team].budget_plus += Program.MyGame.freeAgents[d].bestPr_wage;
 
                                         // In season the reservation is made and then undone at
@@ -714,7 +713,7 @@ namespace TBM2010
             // Cap room is Budget_pl minus Vse_ContrD, minus wages of agents reserved for the
             // user's team but not yet moved.
             double budget_free = Program.MyGame.NBATeams[Program.MyGame.user.myTeam].Budget_pl() - Program.MyGame.NBATeams[Program.MyGame.user.myTeam].Vse_ContrD();
-            for (int k = 0; k < 460; k++)
+            for (int k = 0; k < Program.MyGame.freeAgents.Length; k++)
             {
                 if (Program.MyGame.freeAgents[k] != null)
                 {

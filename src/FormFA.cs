@@ -408,7 +408,7 @@ namespace TBM2010
             linkLabel1.LinkColor = Color.Blue;
             if (!eng)
             {
-                if (MyGame.freePerconal[0].bestPr_team != MyGame.MyTeam)
+                if (MyGame.freeAgents[0].bestPr_team != MyGame.MyTeam)
                 {
                     linkLabel1.Text = "предложить";
                     linkLabel1.LinkColor = Color.Blue;
@@ -421,7 +421,7 @@ namespace TBM2010
             }
             else
             {
-                if (MyGame.freePerconal[0].bestPr_team != MyGame.MyTeam)
+                if (MyGame.freeAgents[0].bestPr_team != MyGame.MyTeam)
                 {
                     linkLabel1.Text = "offer";
                     linkLabel1.LinkColor = Color.Blue;

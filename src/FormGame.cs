@@ -519,7 +519,7 @@ namespace TBM2010
 			// Any quarter above 4 is shown as overtime.
 			if(MyGame.quat>4)
 			{
-				if(!eng)label_quat.Text="Оветайм";
+				if(!eng)label_quat.Text="Овертайм";
 				else label_quat.Text="Overtime";
 			}
 			if(this.button1.Text==(!eng ? "Продолжим" : "Continue"))
@@ -534,7 +534,7 @@ namespace TBM2010
 				newgame=true;
 				this.Close();
 			}
-			if(this.button1.Text==(!eng ? "Оветайм" : "Overtime"))
+			if(this.button1.Text==(!eng ? "Овертайм" : "Overtime"))
 			{
 				if(!eng)button1.Text="Далее...";
 				else button1.Text="Continue";

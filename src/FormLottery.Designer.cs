@@ -442,7 +442,7 @@ namespace TBM2010
                                 break;
                             }
                         }
-                        if (genIt == false)
+                        if (I >= MyGame.kolvo_teams - 16)
                         {
                             break;
                         }

@@ -79,7 +79,7 @@ namespace TBM2010
 			this.textBox1.ReadOnly = true;
 			this.textBox1.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			this.textBox1.Size = new System.Drawing.Size(408, 180);
-			this.textBox1.TabIndex = 0;
+			this.textBox1.TabStop = false;
 			// 
 			// buttons
 			// 

@@ -1887,78 +1887,10 @@ namespace TBM2010
 					string item=i.ToString()+".06."+x;
 					if (MyGame.get_loan_year==item)
 					{
-						if (MyGame.get_loan>0)
+						if (MyGame.Pogasit_kredit())
 						{
-							if (!eng)
-							{if (MyGame.NBATeams[MyGame.user.myTeam].budget+MyGame.get_loan<=2000000000)
-								{
-									MyGame.NBATeams[MyGame.user.myTeam].budget=MyGame.NBATeams[MyGame.user.myTeam].budget+MyGame.get_loan;
-									int temp=MyGame.get_loan;
-									MyGame.MessageAdd("Финансы", "Банк", "Подошёл срок выплаты Ваших инвестиций. Клуб получил пополнение счёта в размере "+F(temp.ToString()));
-								}
-								else
-								{
-								MyGame.NBATeams[MyGame.user.myTeam].budget=2000000000;
-								MyGame.MessageAdd("Финансы", "Банк", "Подошёл срок выплаты Ваших инвестиций, однако клуб не в праве располагать финансовыми накоплениями свыше 2-х миллиардов долларов. Все накопления сверх этого порога будут автоматически перечисляться в благотворительность.");
-								}
-							}
-							else
-							{
-								if (MyGame.NBATeams[MyGame.user.myTeam].budget+MyGame.get_loan<=2000000000)
-								{
-									MyGame.NBATeams[MyGame.user.myTeam].budget=MyGame.NBATeams[MyGame.user.myTeam].budget+MyGame.get_loan;
-									int temp=MyGame.get_loan;
-									MyGame.MessageAdd("Finances", "Bank", "Term of your investments payment has approached. The club has received account replenishment in "+F(temp.ToString()));
-								}
-								else
-								{
-									MyGame.NBATeams[MyGame.user.myTeam].budget=2000000000;
-									MyGame.MessageAdd("Finances", "Bank", "Term of your investments payment has approached, however a club not in the right to have financial accumulation over 2 billions dollars. All accumulation over this threshold will be automatically listed in charity");
-								}
-							}
-							// Clearing the loan after paying it out keeps the same loan from being
-							// settled again by After_matchDay.
-							MyGame.get_loan=0;
-						}
-						else if (MyGame.get_loan<0)
-						{
-							// A negative get_loan is debt. It is paid in full only when the budget
-							// covers its absolute value.
-							if (MyGame.get_loan*-1<=MyGame.NBATeams[MyGame.user.myTeam].budget)
-							{
-								MyGame.NBATeams[MyGame.user.myTeam].budget=MyGame.NBATeams[MyGame.user.myTeam].budget+MyGame.get_loan;
-								if (!eng)
-								{
-									int debt=MyGame.get_loan;
-									// Substring(1) drops the minus sign so the message shows a
-									// positive amount.
-									MyGame.MessageAdd("Финансы", "Банк", "Подошёл срок оплаты выданного Вам кредита. Долг был вычтен из общих финансов вашего клуба в размере "+F(debt.ToString().Substring(1)));
-								}
-								else
-								{
-									int debt=MyGame.get_loan;
-									MyGame.MessageAdd("Finances", "Bank", "Term of payment of the credit given to you has approached. The debt at the rate of "+F(debt.ToString().Substring(1))+" dollars has been subtracted from the club finances");
-								}
-								MyGame.get_loan=0;
-							}
-							else
-							{
-								int ostatok;
-								// The shortfall is what remains after the whole budget is spent.
-								// For example, a debt of 30,000,000 against a budget of 12,000,000
-								// leaves 18,000,000 to be raised by selling players.
-								ostatok=(int)(-MyGame.get_loan-MyGame.NBATeams[MyGame.user.myTeam].budget);
-								MyGame.NBATeams[MyGame.user.myTeam].budget=0;
-								MyGame.get_loan=0;
-								Pogasit_Dolgi(MyGame.NBATeams[MyGame.user.myTeam], ostatok);
-                                // Once more than 7 roster slots are free after the sale, both
-                                // simulation buttons are turned off.
-                                if (MyGame.NBATeams[MyGame.user.myTeam].FreeSpace() > 7)
-                                {
-                                    button_sim_today.Enabled = false;
-                                    button_sim_for.Enabled = false;
-                                }
-							}
+							button_sim_today.Enabled = false;
+							button_sim_for.Enabled = false;
 						}
 					}
 				}
@@ -2575,51 +2507,11 @@ namespace TBM2010
 		/// </summary>
 		private void Tickaet(object sender, System.EventArgs e)
 		{
-		    if (MyGame.user.headCoach)
-		    {
-				bool err=false;
-                for (int i = 0; i < 5; i++)
-                {
-                    if (MyGame.NBATeams[MyGame.user.myTeam].roster[i] == null) { err = true; }
-                }
-                if (err)
-                {
-					tmr.Stop();
-                    string str2;
-                    if (!eng)
-                    { str2 = "Ошибка состава"; }
-                    else
-                    { str2 = "Roster error !"; }
-                    string msg;
-                    if (!eng)
-                    {msg="В Вашей команде не названа стартовая пятёрка";}
-                    else
-                    {msg="You haven't defined the starting lineup";}
-                    MessageBox.Show(msg, str2);
-                    buttonExit.Enabled = true;
-                    return;
-                }
-
-		    }
-            // For a president, the team must have a bot head coach before a match can start. The
-            // timer stops and the exit button is freed so the user can leave and fix this.
-            if (MyGame.user.president)
-            {
-                if (MyGame.NBATeams[MyGame.user.myTeam].bot_headCoach == null) 
-                {                
-					tmr.Stop();
-                    MessageBox.Show("Ваша команда не может играть без главного тренера", "Ошибка персонала");
-                    buttonExit.Enabled = true;
-                    return;
-                }
-                if (MyGame.NBATeams[MyGame.user.myTeam].bot_headCoach == null)
-                {
-					tmr.Stop();
-                    MessageBox.Show("Ваша команда не может быть допущена к играм без главного менеджера", "Ошибка персонала");
-                    buttonExit.Enabled = true;
-                    return;
-                }
-            }				
+			if (!MyGame.Sostav_gotov(tmr))
+			{
+				buttonExit.Enabled = true;
+				return;
+			}
 			
 			Simulate_day();
 			// This flag is set for every tick that reaches simulation.
@@ -2696,86 +2588,7 @@ namespace TBM2010
                 if (!eng) { str1 = "-й матч"; } else { str1 = per; }
                 per = playoff + ", " + (day + 1) + str1;
 
-				CMatch match=cur_game;
-                CTeam fictious = null;
-
-                // With fast simulation on, a game that includes the user's hand-coached team can
-                // still be simulated after a Yes. The timer is paused while the question is shown.
-                if (MyGame.skipGames)
-                {
-                    if (MyGame.NBATeams[(int)cur_game.away_team].headCoach) { fictious = MyGame.NBATeams[(int)cur_game.away_team]; }
-                    else if (MyGame.NBATeams[(int)cur_game.home_team].headCoach) { fictious = MyGame.NBATeams[(int)cur_game.home_team]; }
-
-                    if (fictious != null)
-                    {
-                        tmr.Stop();
-                        System.Windows.Forms.DialogResult result = MessageBox.Show("Do you want to simulate this game fast ?", "Coaching mode", System.Windows.Forms.MessageBoxButtons.YesNo);
-                        if (result == System.Windows.Forms.DialogResult.No) { fictious = null; }
-                        tmr.Start();
-                    }
-                }
-
-				// The game is simulated directly when neither side is hand-coached, or when the
-				// user chose fast simulation for this game.
-				if (MyGame.NBATeams[(int)cur_game.away_team].headCoach==false &&
-					MyGame.NBATeams[(int)cur_game.home_team].headCoach==false || fictious != null)
-				{
-                    if (fictious != null)
-                    {
-                        // For the fast game, the team is handed to a temporary bot coach that
-                        // copies the user's motivation, training, name and surname. The simulator
-                        // then treats the team as computer-run.
-                        fictious.headCoach = false;
-                        fictious.bot_headCoach = new CPersonal();
-                        fictious.bot_headCoach.motiv = MyGame.user.motiv;
-                        fictious.bot_headCoach.tran = MyGame.user.tran;
-                        fictious.bot_headCoach.name = MyGame.user.name;
-                        fictious.bot_headCoach.surname = MyGame.user.surname;
-                    }
-					MyGame.play_game(cur_game);
-					cur_game.date=MyGame.NBATeams[(int)match.home_team].fullName() +
-						" vs. " + MyGame.NBATeams[(int)match.away_team].fullName() + " - " +(MyGame.year+1) +", " +MyGame.ReturnDateStr()+" ("+per+")";
-                    if (fictious != null)
-                    {
-                        // Control returns to the user after the game. The temporary coach is
-                        // disposed and the user object is put back as the team's coach.
-                        fictious.headCoach = true;
-                        if (fictious.bot_headCoach != null) { fictious.bot_headCoach.Dispose(); }
-                        fictious.bot_headCoach = MyGame.user;
-                    }
-				}
-				else
-				{
-					// The interactive match window runs modally with the timer stopped, so no
-					// other tick plays while the user coaches.
-					tmr.Stop();
-					FormGame f1=new FormGame(eng);
-					f1.Text=MyGame.NBATeams[(int)match.home_team].fullName() +
-						" vs. " + MyGame.NBATeams[(int)match.away_team].fullName() + " - " +(MyGame.year+1) +", " +MyGame.ReturnDateStr()+" ("+per+")";
-					// The simulator writes to these match-window controls during play. They are
-					// cleared afterwards so it does not touch a disposed form.
-					MyGame.but=f1.button1;
-					MyGame.but_timeout=f1.button_timeout;
-					MyGame.but_strat=f1.button_strat;
-                    MyGame.but_subs = f1.button_subs;
-					MyGame.ekran=f1.listBox1;
-					MyGame.lbl=f1.label_time;
-					MyGame.lbl_shot=f1.label1;
-					MyGame.lbl_away_sch=f1.label_sh_aw;
-					MyGame.lbl_home_sch=f1.label_sh_ho;
-					MyGame.wait=0;
-                    MyGame.Ochistka(match);
-                    f1.MyGame=MyGame;
-					f1.thisGame=match;
-					f1.ShowDialog();
-					MyGame.ekran=null;
-					MyGame.lbl=null;
-					match.date=MyGame.NBATeams[(int)match.home_team].fullName() +
-						" vs. " + MyGame.NBATeams[(int)match.away_team].fullName() + " - " +(MyGame.year+1) +", " +MyGame.ReturnDateStr()+" ("+per+")";
-					MyGame.game_st=false;
-					f1.Dispose();
-					tmr.Start();
-				}
+				MyGame.Sygrat_match(cur_game, per, tmr);
 
 				// The list is refreshed for the day just played so the new score appears.
 				Zapolnitel(day_sim);
@@ -3083,7 +2896,7 @@ namespace TBM2010
 		{
             if (!sim_for)
             {
-                if (sel_day > (MyGame.cur_day - 183))
+                if (sel_day > (MyGame.cur_day - 184))
                 {
                     string str2;
                     string str1;
@@ -3126,73 +2939,11 @@ namespace TBM2010
 		/// </summary>
 		private void After_matchDay()
 		{
-			bool temp=true;
-			// Loans are settled only when the due date text equals today's date.
-			if (MyGame.get_loan_year==MyGame.ReturnDate())
+			// The upkeep itself is shared with the season calendar (CMyDoc.After_matchDay).
+			if (MyGame.After_matchDay())
 			{
-				if (MyGame.get_loan>0)
-				{
-					if (!eng)
-					{
-						if (MyGame.NBATeams[MyGame.user.myTeam].budget+MyGame.get_loan<=2000000000)
-						{
-							MyGame.NBATeams[MyGame.user.myTeam].budget=MyGame.NBATeams[MyGame.user.myTeam].budget+MyGame.get_loan;
-							int temp_str=MyGame.get_loan;
-							MyGame.MessageAdd("Финансы", "Банк", "Подошёл срок выплаты Ваших инвестиций. Клуб получил пополнение счёта в размере "+F(temp_str.ToString()));
-						}
-						else
-						{
-							MyGame.NBATeams[MyGame.user.myTeam].budget=2000000000;
-							MyGame.MessageAdd("Финансы", "Банк", "Подошёл срок выплаты Ваших инвестиций, однако клуб не в праве располагать финансовыми накоплениями свыше 2-х миллиардов долларов. Все накопления сверх этого порога будут автоматически перечисляться в благотворительность.");
-						}
-					}
-					else
-					{
-						if (MyGame.NBATeams[MyGame.user.myTeam].budget+MyGame.get_loan<=2000000000)
-						{
-							MyGame.NBATeams[MyGame.user.myTeam].budget=MyGame.NBATeams[MyGame.user.myTeam].budget+MyGame.get_loan;
-							int temp_str=MyGame.get_loan;
-							MyGame.MessageAdd("Finances", "Банк", "Term of your investments payment has approached. The club has received account replenishment in "+F(temp_str.ToString()));
-						}
-						else
-						{
-							MyGame.NBATeams[MyGame.user.myTeam].budget=2000000000;
-							MyGame.MessageAdd("Finances", "Bank", "Term of your investments payment has approached, however a club not in the right to have financial accumulation over 2 billions dollars. All accumulation over this threshold will be automatically listed in charity");
-						}
-					}
-					MyGame.get_loan=0;
-				}
-				else if (MyGame.get_loan<0)
-				{
-					if (MyGame.get_loan*-1<=MyGame.NBATeams[MyGame.user.myTeam].budget)
-					{
-						MyGame.NBATeams[MyGame.user.myTeam].budget=MyGame.NBATeams[MyGame.user.myTeam].budget+MyGame.get_loan;
-						if (!eng)
-						{
-							int xx=MyGame.get_loan;
-							MyGame.MessageAdd("Финансы", "Банк", "Подошёл срок оплаты выданного Вам кредита. Долг был вычтен из общих финансов вашего клуба в размере "+F(xx.ToString().Substring(1)));
-						}
-						else
-						{
-							int xx=MyGame.get_loan;
-							MyGame.MessageAdd("Finances", "Bank", "Term of payment of the credit given to you has approached. The debt at the rate of "+F(xx.ToString().Substring(1))+" dollars has been subtracted from the club finances");
-						}
-						MyGame.get_loan=0;
-					}
-					else
-					{
-						int ostatok;
-						ostatok=(int)(-MyGame.get_loan-MyGame.NBATeams[MyGame.user.myTeam].budget);
-						MyGame.NBATeams[MyGame.user.myTeam].budget=0;
-						MyGame.get_loan=0;
-						Pogasit_Dolgi(MyGame.NBATeams[MyGame.user.myTeam], ostatok);
-                        if (MyGame.NBATeams[MyGame.user.myTeam].FreeSpace() > 7)
-                        {
-                            button_sim_today.Enabled = false;
-                            button_sim_for.Enabled = false;
-                        }
-					}
-				}
+				button_sim_today.Enabled = false;
+				button_sim_for.Enabled = false;
 			}
 			int pochta=MyGame.MessageTotal();
 			string str1;
@@ -3201,239 +2952,8 @@ namespace TBM2010
             else
 				str1="messages (";
             button_mail.Text=str1+pochta.ToString()+")";
-            int ii;
-            // Stamina recovers by a fifth of the fat rating each day and is capped at 999. For
-            // example, fat 40 adds 8.
-            for (ii = 0; ii < MyGame.freeAgents.Length-1; ii++)
-            {
-                MyGame.freeAgents[ii].stamina = MyGame.freeAgents[ii].stamina + (int)MyGame.freeAgents[ii].fat / 5;
-                if (MyGame.freeAgents[ii].stamina > 999) { MyGame.freeAgents[ii].stamina = 999; }
-                MyGame.freeAgents[ii].DayLeft();
-            }
-
-            for (ii = 0; ii < MyGame.rookies.Length; ii++)
-            {
-                MyGame.rookies[ii].DayLeft();
-            }
-
-            for (int i=0; i<MyGame.kolvo_teams; i++)
-            {
-                for (int j=0; j<15; j++)
-                {
-                    if (MyGame.NBATeams[i].roster[j]!=null)
-                    {
-                        MyGame.NBATeams[i].roster[j].DayLeft();
-                        MyGame.NBATeams[i].roster[j].stamina=MyGame.NBATeams[i].roster[j].stamina+(int)MyGame.NBATeams[i].roster[j].fat/5;
-                        if (MyGame.NBATeams[i].roster[j].stamina>999){MyGame.NBATeams[i].roster[j].stamina=999;}
-                        if (MyGame.NBATeams[i].roster[j].inj_days>0)
-                        {MyGame.NBATeams[i].roster[j].inj_days=MyGame.NBATeams[i].roster[j].inj_days-1;}
-                        // When the reability countdown reaches 0, each attribute gets back half of
-                        // what the injury took. The same half is subtracted from the matching
-                        // potential group, and the injury amounts are reset.
-                        if (MyGame.NBATeams[i].roster[j].reability>0)
-                        {
-							MyGame.NBATeams[i].roster[j].reability=MyGame.NBATeams[i].roster[j].reability-1;
-							if (MyGame.NBATeams[i].roster[j].reability==0)
-							{
-                                CPlayer n=MyGame.NBATeams[i].roster[j];
-                                n.inside=n.inside+n.inj_inside/2;
-                                n.offpot=n.offpot-n.inj_inside/2;
-                                n.inj_inside=0;
-                                n.fg=n.fg+n.inj_fg/2;
-                                n.offpot=n.offpot-n.inj_fg/2;
-                                n.inj_fg=0;
-                                n.n3pts=n.n3pts+n.inj_n3pts/2;
-                                n.offpot=n.offpot-n.inj_n3pts/2;
-                                n.inj_n3pts=0;
-                                n.ft=n.ft+n.inj_ft/2;
-                                n.offpot=n.offpot-n.inj_ft/2;
-                                n.inj_ft=0;
-                                n.dunk=n.dunk+n.inj_dunk/2;
-                                n.offpot=n.offpot-n.inj_dunk/2;
-                                n.inj_dunk=0;
-                                n.offReb=n.offReb+n.inj_offReb/2;
-                                n.offpot=n.offpot-n.inj_offReb/2;
-                                n.inj_offReb=0;
-                                n.defReb=n.defReb+n.inj_defReb/2;
-                                n.defpot=n.defpot-n.inj_defReb/2;
-                                n.inj_defReb=0;
-                                n.posit=n.posit+n.inj_posit/2;
-                                n.defpot=n.defpot-n.inj_posit/2;
-                                n.inj_posit=0;
-                                n.block=n.block+n.inj_block/2;
-                                n.defpot=n.defpot-n.inj_block/2;
-                                n.inj_block=0;
-                                n.steal=n.steal+n.inj_steal/2;
-                                n.defpot=n.defpot-n.inj_steal/2;
-                                n.inj_steal=0;
-                                n.defAw=n.defAw+n.inj_defAw/2;
-                                n.defpot=n.defpot-n.inj_defAw/2;
-                                n.inj_defAw=0;
-                                n.drib=n.drib+n.inj_drib/2;
-                                n.tecpot=n.tecpot-n.inj_drib/2;
-                                n.inj_drib=0;
-                                n.pass=n.pass+n.inj_pass/2;
-                                n.tecpot=n.tecpot-n.inj_pass/2;
-                                n.inj_pass=0;
-                                n.passCre=n.passCre+n.inj_passCre/2;
-                                n.tecpot=n.tecpot-n.inj_passCre/2;
-                                n.inj_passCre=0;
-                                n.dunkCre=n.dunkCre+n.inj_dunkCre/2;
-                                n.tecpot=n.tecpot-n.inj_dunkCre/2;
-                                n.inj_dunkCre=0;
-                                n.avoid=n.avoid+n.inj_avoid/2;
-                                n.tecpot=n.tecpot-n.inj_avoid/2;
-                                n.inj_avoid=0;
-                                n.speed=n.speed+n.inj_speed/2;
-                                n.phipot=n.phipot-n.inj_speed/2;
-                                n.inj_speed=0;
-                                n.jump=n.jump+n.inj_jump/2;
-                                n.phipot=n.phipot-n.inj_jump/2;
-                                n.inj_jump=0;
-                                n.hard=n.hard+n.inj_hard/2;
-                                n.phipot=n.phipot-n.inj_hard/2;
-                                n.inj_hard=0;
-                                n.fat=n.fat+n.inj_fat/2;
-                                n.phipot=n.phipot-n.inj_fat/2;
-                                n.inj_fat=0;
-                                n.agil=n.agil+n.inj_agil/2;
-                                n.phipot=n.phipot-n.inj_agil/2;
-                                n.inj_agil=0;
-                                n.Prover_Rat();
-                            }
-						}
-                        // A player leaves the injured list once the injury days run out. The
-                        // injury record stays until the reability countdown is also over.
-                        if (MyGame.NBATeams[i].roster[j].injured==temp && MyGame.NBATeams[i].roster[j].inj_days<1)
-                        {
-                            MyGame.NBATeams[i].roster[j].injured=false;
-                            if (MyGame.NBATeams[i].roster[j].reability<1)
-                            {
-                                MyGame.NBATeams[i].roster[j].injury=null;
-                            }
-                        }
-                    }
-                }
-                // Computer-run teams reorder their roster daily. Hand-coached teams keep the
-                // user's order.
-                if (MyGame.NBATeams[i].headCoach == false) { MyGame.NBATeams[i].reorder(); }
-            }
-        }
-
-		/// <summary>
-		/// Raises the shortfall by marking players for sale to other teams. Each sold player's
-		/// minimum value is charged to the buyer's budget, and mustBeIn records the buyer. At most
-		/// 45 attempts are made, and the loop also stops when the roster is empty.
-		/// </summary>
-		private void Pogasit_Dolgi(CTeam team, int ostatok)
-		{
-			int i,j,k;
-			CPlayer[] searched=new CPlayer[15]; 
-			CPlayer p;
-			string str;
-			bool fl = false;
-			int kol=0;
-			k=0;
-			System.Random rozygryash=new System.Random();
-			// The first buyer search starts at a random team to spread sales around. From the
-			// tenth attempt on, the search starts at team 0.
-			int teamNum=rozygryash.Next(MyGame.kolvo_teams);
-
-			for (int cycle=0; ostatok>0 && k<45; cycle++)
-			{
-				p=team.Podobrat_na_summu(ostatok, "any");
-				for (i=teamNum; i<MyGame.kolvo_teams; i++ )
-				{
-					if (MyGame.NBATeams[i]!=team)
-					{
-						// Buyer rules relax over time. At first the buyer needs money above
-						// contracts, a free slot and a position match. After 14 attempts any
-						// position is accepted, and after 29 a free slot is no longer required.
-						if ((MyGame.NBATeams[i].budget-(int)(MyGame.NBATeams[i].Vse_ContrD()*1000000)>=p.Value_min() &&
-							MyGame.NBATeams[i].FreeSpace()>0 &&
-							p.position().Contains(MyGame.NBATeams[i].select_roookie())) ||
-							(MyGame.NBATeams[i].budget-(int)(MyGame.NBATeams[i].Vse_ContrD()*1000000)>=p.Value_min() &&
-							MyGame.NBATeams[i].FreeSpace()>0 && k>14) ||
-							(k>29 && MyGame.NBATeams[i].budget-(int)(MyGame.NBATeams[i].Vse_ContrD()*1000000)>=p.Value_min()))
-						{
-							p.mustBeIn=(short)i;
-							MyGame.NBATeams[i].budget=MyGame.NBATeams[i].budget-p.Value_min();
-							// The debt is halved once after 29 attempts. The halved amount is
-							// doubled back at the next sale, and two attempts are returned.
-							if (fl)
-							{ostatok=ostatok*2;fl=false;k=k-2;}
-							ostatok=ostatok-p.Value_min();
-							searched[kol]=p;
-							kol=kol+1;
-							break;
-						}
-					}
-				}
-				k=k+1;
-				if (k<10){teamNum=rozygryash.Next(MyGame.kolvo_teams);}
-				else {teamNum=0;}
-				if (k>29 && ostatok>0 && !fl){fl=true;ostatok=ostatok/2;}
-				if (team.FreeSpace_sp()==15) {break;}
-			}
-
-			// A sale larger than the remaining debt credits the excess back to the team.
-			if (ostatok<0){team.budget=team.budget+(-ostatok);}
-
-			str="";
-			// Builds "name (buyer)" pairs in sale order and stops at the first empty slot.
-			for (j=0; j<15; j++)
-			{
-				if (searched[j]!=null && str=="")
-				{
-					str=searched[j].shortName()+" ("+MyGame.NBATeams[searched[j].mustBeIn].name+")";
-				}
-				else if (searched[j]!=null && str!="")
-				{
-					str=str+", "+searched[j].shortName()+" ("+MyGame.NBATeams[searched[j].mustBeIn].name+")";
-				}
-				else if (searched[j]==null) {break;}
-			}
-			if (searched[0]!=null)
-			{
-				if (!eng)
-				{
-					MyGame.MessageAdd("Обмены", "Новости", "Вы не смогли рассчитаться по кредиту, и банк был вынужден устроить распродажу некоторых Ваших игроков в пользу погашения задолжности. По окончании розыгрыша плэй-офф клуб сменят следующие игроки : "+str);
-				}
-				else
-				{
-					MyGame.MessageAdd("Trades", "Bank", "You could not pay off the credit, and the bank has been forced to arrange sale of some your players in favour of debt repayment. After the end of the playoffs the club will be left by following players : "+str);
-				}
-			}
 		}
 
-        /// <summary>
-        /// Formats an amount with a space between each group of three digits and appends " $". For
-        /// example, "1234567" becomes "1 234 567 $". The positions shift by 4 because each inserted
-        /// space lengthens the string. Input is expected to be digits without a sign.
-        /// </summary>
-        private String F(string str)
-        {
-            string ss = str;
-
-            if (ss.Length > 3)
-            {
-                ss = ss.Insert(ss.Length - 3, " ");
-            }
-            if (ss.Length > 7)
-            {
-                ss = ss.Insert(ss.Length - 7, " ");
-            }
-            if (ss.Length > 11)
-            {
-                ss = ss.Insert(ss.Length - 11, " ");
-            }
-            if (ss.Length > 15)
-            {
-                ss = ss.Insert(ss.Length - 15, " ");
-            }
-            string x = ss + " $";
-            return x;
-        } 
 	}
 
 }

@@ -604,8 +604,8 @@ namespace TBM2010 {
     }
 
     /// <summary>
-    /// Edit mode reuses the hidden language button, so it is wired to editing only when editDraft
-    /// is set before the form loads.
+    /// Edit mode reuses the hidden language button: it is wired to editing when editDraft is set
+    /// before the form loads, and to the language switch otherwise.
     /// </summary>
     private void FormRookieScout_Load(object sender, EventArgs e) {            
       this.Icon = MyGame.icon;
@@ -613,7 +613,7 @@ namespace TBM2010 {
         button_lang.Text = "Edit";
         button_lang.Click += new System.EventHandler(button_Edit_Click);
         button_lang.Visible = true;
-      }
+      } else button_lang.Click += new System.EventHandler(button_lang_Click);
     }
 
     private void comboBox1_SelectedIndexChanged(object sender, EventArgs e) {

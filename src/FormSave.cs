@@ -222,7 +222,6 @@ namespace TBM2010
             {
                 if (!Directory.Exists(saveDir))//Создадим директорию для игр
                     Directory.CreateDirectory(saveDir);
-                else
                 {//Создадим директорию для конкретной игры
                     string folder;
                     int i;
@@ -318,6 +317,7 @@ namespace TBM2010
                             this.MyGame.NBATeams[30].logo.Save(folder + "\\images\\team31.bmp", ImageFormat.Bmp);
                         this.MyGame.loaded_game = folder;
                         this.MyGame.gameName = comboBox1.Text;
+                        this.ok = true;
                         this.Close();
                     }
                     catch (Exception exc)

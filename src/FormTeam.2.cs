@@ -35,8 +35,6 @@ namespace TBM2010
 	this.combo_cap.Items.Clear();
 	this.combo_so.Items.Clear();
     this.listBox1.Items.Clear();this.listBox3.Items.Clear();
-    // just_ch is set before the Text assignments below.
-    just_ch=true;
     // Roster slots are 0..14 and may be null, so empty slots are skipped.
     for (int i=0;i<15;i=i+1)
     {if(this.MyGame.NBATeams[team].roster[i]!=null)
@@ -59,6 +57,8 @@ this.combo_cap.Text=this.MyGame.NBATeams[team].roster[i].shortName();    }
 this.combo_so.Text=this.MyGame.NBATeams[team].roster[i].shortName();    }
 			}
 	}		
+    // The captain combos redraw only when a captain is set; a club without one is redrawn here.
+    Zapolnitel();
     }
  	}
 	}

@@ -343,6 +343,7 @@ namespace TBM2010
 				pers = MyGame.NBATeams[team].bot_headCoach;
 			else
 				pers = MyGame.NBATeams[team].bot_president;
+			just_ch = MyGame.NBATeams[team].bot_headCoach != null;
 		
 			Zapolnitel_capt();
 		}

@@ -129,6 +129,8 @@ namespace TBM2010
 			this.Update();
 			tmr=new System.Windows.Forms.Timer();
 			tmr.Tick+=new EventHandler(this.Tickaet1);
+			// The pool holds three prospects per club; ReadXML sized it for 30 clubs.
+			Array.Resize(ref MyGame.rookies, MyGame.kolvo_teams*3);
 			while (MyGame.rookies[gl_rok++]!=null) ;
 			gl_rok--;
 			// A 10 ms interval lets each tick handle one team and give control back to the message
@@ -431,12 +433,12 @@ namespace TBM2010
 			}
 
 			// Ten staff slots per team. Rookies are created at k 1, 3 and 7, which gives three per
-			// team, and never at index 90 or above.
+			// team, and never past the end of the pool.
 			for (int k=0;k<10;k++)
 			{
 				if (k==1 || k==3 || k==7)
 				{
-					if (gl_rok<90) 
+					if (gl_rok<MyGame.rookies.Length) 
 					{
 						MyGame.rookies[gl_rok]=new CPlayer();
 						MyGame.rookies[gl_rok].genBio(1);

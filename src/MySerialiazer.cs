@@ -45,22 +45,21 @@ namespace TBM2010
 			return null;
 		}
 		/// <summary>
-		/// Each team's president, manager and head coach are read without a null check, so all
-		/// three must be set on every team before this runs.
+		/// Each team's president, manager and head coach are searched; a post may be empty.
 		/// </summary>
 		private CPersonal FindPersBy_ID(int id)
 		{
 			for(int i=0;i<MyGame.kolvo_teams;i++)
 			{
-				if((int) MyGame.NBATeams[i].bot_president.ID == id)
+				if(MyGame.NBATeams[i].bot_president != null && (int) MyGame.NBATeams[i].bot_president.ID == id)
 				{
 					return MyGame.NBATeams[i].bot_president;
 				}
-				if((int) MyGame.NBATeams[i].bot_manager.ID == id)
+				if(MyGame.NBATeams[i].bot_manager != null && (int) MyGame.NBATeams[i].bot_manager.ID == id)
 				{
 					return MyGame.NBATeams[i].bot_manager;
 				}
-				if((int) MyGame.NBATeams[i].bot_headCoach.ID == id)
+				if(MyGame.NBATeams[i].bot_headCoach != null && (int) MyGame.NBATeams[i].bot_headCoach.ID == id)
 				{
 					return MyGame.NBATeams[i].bot_headCoach;
 				}
@@ -243,7 +242,7 @@ namespace TBM2010
 				}
 				if(MyGame.NBATeams[i].bot_headCoach != null)
 				{
-					MyGame.NBATeams[i].bot_headCoach = FindPersBy_ID((int)MyGame.NBATeams[i].bot_headCoach.ID);
+					MyGame.NBATeams[i].bot_headCoach = FindPersBy_ID((int)MyGame.NBATeams[i].bot_headCoach.ID) ?? MyGame.NBATeams[i].bot_headCoach;
 				}
 			}
 
@@ -300,6 +299,7 @@ namespace TBM2010
 			game._personalEnumeratorX = CMyDoc.personalEnumeratorX;
 			game._draftPickEnumeratorX = CMyDoc.draftPickEnumeratorX;
 			game._MatchEnumeratorX = CMyDoc.MatchEnumeratorX;
+			game.user_ID = (int)game.user.ID;
 
 			Type[] types = new Type[]{typeof(CMatch),typeof(CMatchDay),typeof(CStats),typeof(CPersonal),typeof(CPlayer),typeof(CMyTimer),
 										 typeof(CRecord),typeof(CTeam),typeof(CAwards)};
