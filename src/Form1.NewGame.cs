@@ -70,6 +70,7 @@ namespace TBM2010
                         team.AddDraftPick(d);
                     }
                 MyGame.kolvo_teams = t + 1;
+                Array.Resize(ref MyGame.rookies, MyGame.kolvo_teams * 3);
                 MyGame.awards[0].kolvo_teams = MyGame.kolvo_teams;
                 MyGame.created_team = true;
                 #endregion

@@ -128,7 +128,6 @@ namespace TBM2010
 			{
 				dataGridView1.Columns[c].HeaderText = h[c];
 				dataGridView1.Columns[c].SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-				dataGridView1.Columns[c].AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
 			}
 		}
 
@@ -221,6 +220,7 @@ namespace TBM2010
 							west[i], aw.west_months_pts[i], aw.west_months_rebs[i], aw.west_months_ass[i], aw.west_months_steals[i], aw.west_months_bl[i]);
 				}
 			}
+			dataGridView1.AutoResizeColumns();
 		}
 
 		/// <summary>"home 120 - 115 away" for a played game, else null.</summary>

@@ -56,7 +56,6 @@ namespace TBM2010
 			{
 				this.dataGridView1.Columns[c].HeaderText = h[c];
 				this.dataGridView1.Columns[c].SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-				this.dataGridView1.Columns[c].AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
 			}
 			// 
 			// button_exit
@@ -108,6 +107,7 @@ namespace TBM2010
 					fs.total_steal + " (" + fs.steal + ")", fs.total_block + " (" + fs.block + ")", fs.total_award + " (" + fs.award + ")",
 					fs.total_rec + " (" + fs.record + ")", fs.total_ov.ToString());
 			}
+			dataGridView1.AutoResizeColumns();
 		}
 
 		void button_exit_Click(object sender, System.EventArgs e)

@@ -51,11 +51,8 @@ namespace TBM2010
 		private System.Windows.Forms.Label label_ovr;
 		private System.Windows.Forms.TabControl tabControl1;
 		private System.Windows.Forms.TabPage tabPage2;
-		private System.Windows.Forms.Label label_off;
-		private System.Windows.Forms.Label label_def;
-		private System.Windows.Forms.Label label_tec;
-		private System.Windows.Forms.Label label_phi;
-		private System.Windows.Forms.Label label_men;
+		// Группы рейтингов (атака, защита, техника, фитнесс, психология): названия и значения.
+		private System.Windows.Forms.Label[] gruppy = new System.Windows.Forms.Label[10];
 		private System.Windows.Forms.TabPage tabPage3;
 		private System.Windows.Forms.DataGridView dataGridView1;
 		private System.Windows.Forms.TabPage tabPage4;
@@ -111,11 +108,6 @@ namespace TBM2010
 			this.label_ovr = new System.Windows.Forms.Label();
 			this.tabControl1 = new System.Windows.Forms.TabControl();
 			this.tabPage2 = new System.Windows.Forms.TabPage();
-			this.label_off = new System.Windows.Forms.Label();
-			this.label_def = new System.Windows.Forms.Label();
-			this.label_tec = new System.Windows.Forms.Label();
-			this.label_phi = new System.Windows.Forms.Label();
-			this.label_men = new System.Windows.Forms.Label();
 			this.tabPage3 = new System.Windows.Forms.TabPage();
 			this.dataGridView1 = new System.Windows.Forms.DataGridView();
 			this.tabPage4 = new System.Windows.Forms.TabPage();
@@ -196,13 +188,12 @@ namespace TBM2010
 			//
 			// tabPage2: ratings
 			//
-			System.Windows.Forms.Label[] gruppy = { this.label_off, this.label_def, this.label_tec, this.label_phi, this.label_men };
-			for (int i = 0; i < 5; i++)
+			for (int i = 0; i < 10; i++)
 			{
-				gruppy[i].Font = new System.Drawing.Font("Courier New", 8.25F);
-				gruppy[i].Location = new System.Drawing.Point(8 + (i % 3) * 205, 8 + (i / 3) * 110);
-				gruppy[i].Size = new System.Drawing.Size(200, 105);
-				this.tabPage2.Controls.Add(gruppy[i]);
+				this.gruppy[i] = new System.Windows.Forms.Label();
+				this.gruppy[i].Location = new System.Drawing.Point(8 + (i / 2 % 3) * 205 + (i % 2) * 150, 8 + (i / 6) * 110);
+				this.gruppy[i].Size = new System.Drawing.Size(i % 2 == 0 ? 150 : 45, 105);
+				this.tabPage2.Controls.Add(this.gruppy[i]);
 			}
 			this.tabPage2.Name = "tabPage2";
 			//
@@ -216,7 +207,6 @@ namespace TBM2010
 			this.dataGridView1.Name = "dataGridView1";
 			this.dataGridView1.ReadOnly = true;
 			this.dataGridView1.RowHeadersVisible = false;
-			this.dataGridView1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
 			this.tabPage3.Controls.Add(this.dataGridView1);
 			this.tabPage3.Name = "tabPage3";
 			//
@@ -393,12 +383,10 @@ namespace TBM2010
 			Zapolnitel();
 		}
 
-		string Gruppa(string title, int ovr, string[] names, int[] vals)
+		void Gruppa(int g, string title, int ovr, string[] names, int[] vals)
 		{
-			string s = title + " " + ovr.ToString() + "\n";
-			for (int i = 0; i < names.Length; i++)
-				s += names[i].PadRight(21) + vals[i].ToString() + "\n";
-			return s;
+			gruppy[2 * g].Text = title + "\n" + string.Join("\n", names);
+			gruppy[2 * g + 1].Text = ovr.ToString() + "\n" + string.Join("\n", Array.ConvertAll(vals, v => v.ToString()));
 		}
 
 		/*
@@ -418,22 +406,23 @@ namespace TBM2010
 			if (!eng)
 			{
 				label_contr.Text = "Контракт: " + pla.RoundWage().ToString() + " млн $ в год на " + pla.years.ToString() + " г., +" + pla.percent.ToString() + "% в год";
-				label_role.Text = "Роль: " + new string[] { "стартовый", "запасной", "резервный" }[pla.role_in_team];
+				// role_in_team 4 - без контракта (свободный агент).
+				label_role.Text = "Роль: " + (pla.role_in_team < 3 ? new string[] { "стартовый", "запасной", "резервный" }[pla.role_in_team] : "-");
 				label_cond.Text = "Форма: " + (pla.stamina / 10).ToString() + "%, " + (pla.injured ? "травма: " + pla.injury + " (" + pla.inj_days.ToString() + " дн.)" : "здоров");
 				label_ovr.Text = "Общий рейтинг: " + pla.Overall().ToString() + ", потенциал: " + (pla.sc_potenc ?? "?");
 			}
 			else
 			{
 				label_contr.Text = "Contract: " + pla.RoundWage().ToString() + " M$ a year for " + pla.years.ToString() + " years, +" + pla.percent.ToString() + "% a year";
-				label_role.Text = "Role: " + new string[] { "start", "bench", "reserve" }[pla.role_in_team];
+				label_role.Text = "Role: " + (pla.role_in_team < 3 ? new string[] { "start", "bench", "reserve" }[pla.role_in_team] : "-");
 				label_cond.Text = "Condition: " + (pla.stamina / 10).ToString() + "%, " + (pla.injured ? "injury: " + pla.injury + " (" + pla.inj_days.ToString() + " days)" : "healthy");
 				label_ovr.Text = "Overall: " + pla.Overall().ToString() + ", potential: " + (pla.sc_potenc ?? "?");
 			}
-			label_off.Text = Gruppa(eng ? "Offense" : "Атака", pla.offOvr(), uprazhneniya[4], new int[] { pla.inside, pla.fg, pla.n3pts, pla.ft, pla.dunk, pla.offReb });
-			label_def.Text = Gruppa(eng ? "Defense" : "Защита", pla.defOvr(), uprazhneniya[3], new int[] { pla.defReb, pla.defAw, pla.posit, pla.steal, pla.block });
-			label_tec.Text = Gruppa(eng ? "Technique" : "Техника", pla.tecOvr(), uprazhneniya[2], new int[] { pla.drib, pla.pass, pla.passCre, pla.dunkCre, pla.avoid });
-			label_phi.Text = Gruppa(eng ? "Fitness" : "Фитнесс", pla.phiOvr(), uprazhneniya[1], new int[] { pla.speed, pla.jump, pla.agil, pla.hard, pla.fat });
-			label_men.Text = Gruppa(eng ? "Mental" : "Психология", pla.menOvr(), new string[] { "Leadership", "Aggression", "Flair", "Greed", "Love of the game" }, new int[] { pla.lead, pla.aggr, pla.flair, pla.greed, pla.flove });
+			Gruppa(0, eng ? "Offense" : "Атака", pla.offOvr(), uprazhneniya[4], new int[] { pla.inside, pla.fg, pla.n3pts, pla.ft, pla.dunk, pla.offReb });
+			Gruppa(1, eng ? "Defense" : "Защита", pla.defOvr(), uprazhneniya[3], new int[] { pla.defReb, pla.defAw, pla.posit, pla.steal, pla.block });
+			Gruppa(2, eng ? "Technique" : "Техника", pla.tecOvr(), uprazhneniya[2], new int[] { pla.drib, pla.pass, pla.passCre, pla.dunkCre, pla.avoid });
+			Gruppa(3, eng ? "Fitness" : "Фитнесс", pla.phiOvr(), uprazhneniya[1], new int[] { pla.speed, pla.jump, pla.agil, pla.hard, pla.fat });
+			Gruppa(4, eng ? "Mental" : "Психология", pla.menOvr(), new string[] { "Leadership", "Aggression", "Flair", "Greed", "Love of the game" }, new int[] { pla.lead, pla.aggr, pla.flair, pla.greed, pla.flove });
 
 			dataGridView1.Rows.Clear();
 			foreach (CStats st in pla.player_stats)
@@ -451,6 +440,7 @@ namespace TBM2010
 			if (pla.games_playoff_career() > 0)
 				dataGridView1.Rows.Add(eng ? "Career PO" : "Карьера ПО", "", pla.games_playoff_career().ToString(), pla.pg_minutes_playoff_career(), pla.pg_points_playoff_career(), pla.pg_rebounds_playoff_career(),
 					pla.pg_assist_playoff_career(), pla.pg_steals_playoff_career(), pla.pg_block_playoff_career(), pla.fg_ma_playoff_career(), pla.n3_ma_playoff_career(), pla.ft_ma_playoff_career());
+			dataGridView1.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
 
 			listBox1.Items.Clear();
 			foreach (string s in pla.injuries)

@@ -298,7 +298,7 @@ namespace TBM2010
                         Directory.CreateDirectory(folder + "\\images");
                         //сохраняем логотипы и портрет
                         mys.Serialiaze(this.MyGame, folder);
-                        this.MyGame.MyFace.Save(folder + "\\images\\portrait.bmp", ImageFormat.Bmp);
+                        this.MyGame.MyFace.Save((folder + "\\images\\portrait.bmp").Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Bmp);
                         for (i = 0; i < 30; i++)
                         {
                             if (this.MyGame.NBATeams[i].logo != null)
@@ -308,13 +308,13 @@ namespace TBM2010
                                 // becomes team01.bmp, and index 9 becomes team10.bmp.
                                 if (i < 9)//1-9
                                     num = "0";
-                                this.MyGame.NBATeams[i].logo.Save(folder + "\\images\\team" + num + (i + 1) + ".bmp", ImageFormat.Bmp);
+                                this.MyGame.NBATeams[i].logo.Save((folder + "\\images\\team" + num + (i + 1) + ".bmp").Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Bmp);
                             }
                         }
                         // The 31st logo is written only for a created team. Loading reads team31
                         // only in that case too.
                         if (this.MyGame.created_team && this.MyGame.NBATeams[30].logo != null)
-                            this.MyGame.NBATeams[30].logo.Save(folder + "\\images\\team31.bmp", ImageFormat.Bmp);
+                            this.MyGame.NBATeams[30].logo.Save((folder + "\\images\\team31.bmp").Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Bmp);
                         this.MyGame.loaded_game = folder;
                         this.MyGame.gameName = comboBox1.Text;
                         this.ok = true;
@@ -329,7 +329,7 @@ namespace TBM2010
                         {
                             try
                             {
-                                this.MyGame.MyFace.Save(folder + "\\images\\portrait.bmp", ImageFormat.Bmp);
+                                this.MyGame.MyFace.Save((folder + "\\images\\portrait.bmp").Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Bmp);
                                 for (i = 0; i < 30; i++)
                                 {
                                     if (this.MyGame.NBATeams[i].logo != null)
@@ -337,11 +337,11 @@ namespace TBM2010
                                         string num = null;
                                         if (i < 9)//1-9
                                             num = "0";
-                                        this.MyGame.NBATeams[i].logo.Save(folder + "\\images\\team" + num + (i + 1) + ".bmp", ImageFormat.Bmp);
+                                        this.MyGame.NBATeams[i].logo.Save((folder + "\\images\\team" + num + (i + 1) + ".bmp").Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Bmp);
                                     }
                                 }
                                 if (this.MyGame.created_team && this.MyGame.NBATeams[30].logo != null)
-                                    this.MyGame.NBATeams[30].logo.Save(folder + "\\images\\team31.bmp", ImageFormat.Bmp);
+                                    this.MyGame.NBATeams[30].logo.Save((folder + "\\images\\team31.bmp").Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Bmp);
                                 this.MyGame.loaded_game = folder;
                                 this.MyGame.gameName = comboBox1.Text;
                                 this.Close();
@@ -621,7 +621,7 @@ namespace TBM2010
 
                     StreamReader sr1;
                     sr1 = new StreamReader(saveDir + "\\temp\\portrait.tmp");
-                    MyGame.MyFace = Image.FromFile(saveDir + "\\temp\\portrait.tmp");
+                    MyGame.MyFace = Image.FromFile((saveDir + "\\temp\\portrait.tmp").Replace('\\', Path.DirectorySeparatorChar));
                     sr1.Close();
 
                     sr.Dispose();//В памяти
@@ -655,7 +655,7 @@ namespace TBM2010
 
                         StreamReader tsr;
                         tsr = new StreamReader(path);
-                        MyGame.NBATeams[i].logo = Image.FromFile(path);
+                        MyGame.NBATeams[i].logo = Image.FromFile(path.Replace('\\', Path.DirectorySeparatorChar));
                         tsr.Close();
 
                         sr.Dispose();

@@ -263,7 +263,7 @@ namespace TBM2010
 								dataGridView2["rebounds", j].Value = MyGame.NBATeams[team].roster[j].player_stats[j2].rebounds_per_game_season();
 								dataGridView2["assist", j].Value = MyGame.NBATeams[team].roster[j].player_stats[j2].assist_per_game_season();
 								dataGridView2["steals", j].Value = MyGame.NBATeams[team].roster[j].player_stats[j2].steals_per_game_season();
-								dataGridView2["blocks", j].Value = MyGame.NBATeams[team].roster[j].player_stats[j2].blocks_per_game_season();
+								dataGridView2["Blocks", j].Value = MyGame.NBATeams[team].roster[j].player_stats[j2].blocks_per_game_season();
 								dataGridView2["fg", j].Value = MyGame.NBATeams[team].roster[j].player_stats[j2].fg_made_attempt_season();
 								dataGridView2["n3", j].Value = MyGame.NBATeams[team].roster[j].player_stats[j2].n3_made_attempt_season();
 								dataGridView2["ft", j].Value = MyGame.NBATeams[team].roster[j].player_stats[j2].ft_made_attempt_season();

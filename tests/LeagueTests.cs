@@ -13,15 +13,6 @@ namespace TBM2010.Tests
             return f.Controls.OfType<T>().ElementAt(i);
         }
 
-        // The season's player stats, as a new season's FormWait.New_Game3 opens them (the new
-        // game leaves them unmade).
-        static CMyDoc Game()
-        {
-            CMyDoc g = TestGame.Create();
-            new FormWait { MyGame = g }.New_Game3();
-            return g;
-        }
-
         static string[] Rows(DataGridView g, int col)
         {
             return g.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[col].Value).ToArray();
@@ -95,9 +86,59 @@ namespace TBM2010.Tests
         }
 
         [Fact]
+        public void MessageAddDropsTheOldestPastNinetyNineAndClosesGaps()
+        {
+            var g = new CMyDoc();
+            g.eng = true;
+            g.mail_trades = true;
+            for (int i = 0; i < 100; i++)
+                g.MessageAdd("News", "Board", "m" + i);
+            Assert.Equal(99, g.MessageTotal());
+            Assert.Equal("m1", g.mail_text[0]);
+            Assert.Equal("m99", g.mail_text[98]);
+            Assert.Equal(98, g.cur_message);
+
+            g.cur_message = 10;
+            g.MessageDelete();
+            Assert.Equal(98, g.MessageTotal());
+            g.MessageAdd("Trades", "Manager", "new");
+            // the gap at slot 10 (m11) is closed, the order kept, and the oldest stays
+            Assert.False(g.MessageContains("m11"));
+            Assert.Equal("m12", g.mail_text[10]);
+            Assert.Equal("new", g.mail_text[98]);
+            Assert.Equal("m1", g.mail_text[0]);
+        }
+
+        [Fact]
+        public void DivisionLeadersTakeTheTopThreeSeedsOfTheirConference()
+        {
+            CMyDoc g = TestGame.Create();
+            CTeam Lead(string div, int n) => g.NBATeams.Take(g.kolvo_teams).Where(t => t.division == div).ElementAt(n);
+            for (int i = 0; i < g.kolvo_teams; i++)
+            {
+                CStats s = g.NBATeams[i].team_stats[g.year - g.NBATeams[i].establish];
+                s.wins = i;
+                s.loses = 82 - i;
+            }
+            CTeam a1 = Lead("Atlantic", 0), a2 = Lead("Atlantic", 1), s1 = Lead("Southeast", 0), c1 = Lead("Central", 0);
+            int[] w = { 70, 69, 60, 40 };
+            CTeam[] order = { a1, a2, s1, c1 };
+            for (int i = 0; i < 4; i++)
+            {
+                CStats s = order[i].team_stats[g.year - order[i].establish];
+                s.wins = w[i];
+                s.loses = 82 - w[i];
+            }
+            g.Standings();
+            // the Atlantic runner-up, second best in the league, is seeded after the three leaders
+            Assert.Equal(new[] { a1, s1, c1, a2 }.Select(t => t.fullName()), g.awards[g.year - g.first].east_confer.Take(4));
+            Assert.Equal("40-42", g.awards[g.year - g.first].east_confer_wins[2]);
+        }
+
+        [Fact]
         public void LeadersShowTheListCalcLeadersFilled()
         {
-            CMyDoc g = Game();
+            CMyDoc g = TestGame.Create();
             CPlayer p = g.NBATeams[0].roster[0];
             p.player_stats[g.year - p.first_year].s_fg_made = 400;
             CTeam t = g.NBATeams[1];
@@ -123,7 +164,7 @@ namespace TBM2010.Tests
         [Fact]
         public void AwardsShowTheSeasonsWinnersWithTheirStatLines()
         {
-            CMyDoc g = Game();
+            CMyDoc g = TestGame.Create();
             // a played season: every club and every rostered player with a full season's line
             for (int t = 0; t < g.kolvo_teams; t++)
             {
@@ -166,7 +207,7 @@ namespace TBM2010.Tests
         [Fact]
         public void HallOfFameListsTheInducteeWithHisTotals()
         {
-            CMyDoc g = Game();
+            CMyDoc g = TestGame.Create();
             CPlayer p = g.NBATeams[0].roster[0];
             p.player_stats[g.year - p.first_year].s_fg_made = 3000;
             g.add_to_HF(0, 0);
