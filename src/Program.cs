@@ -16,6 +16,8 @@ namespace TBM2010
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
+			// as the desktop's default dialog does: an error in a handler is shown, the program goes on
+			Application.ThreadException += delegate(object sender, System.Threading.ThreadExceptionEventArgs e) { MessageBox.Show(e.Exception.Message); };
 			Application.Run(new Form1());
 		}
 	}

@@ -12,11 +12,9 @@ namespace TBM2010.Tests
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
         }
 
-        // A match of two league clubs, set up as FormPlayOff and FormGame do before the first tick,
-        // after the season's statistics are opened (FormWait.New_Game3).
+        // A match of two league clubs, set up as FormPlayOff and FormGame do before the first tick.
         static CMatch StartGame(CMyDoc g, CMatch m = null)
         {
-            using (var fw = new FormWait()) { fw.MyGame = g; fw.New_Game3(); }
             if (m == null)
                 foreach (CMatch x in g.match_days[1].today_games)
                     if (x != null && x.home_team != g.MyTeam && x.away_team != g.MyTeam) { m = x; break; }
