@@ -26,6 +26,30 @@ namespace TBM2010
                 }
                 NewGame(fn);
             }
+            // the club is staffed and signs its players in the pre-season free-agent window, as
+            // a new season does
+            using (FormFA FormFA = new FormFA(eng))
+            {
+                FormFA.pres = true;
+                FormFA.MyGame = MyGame;
+                FormFA.days = 31;
+                if (MyGame.user.manager)
+                    FormFA.Load_FA();
+                if (MyGame.user.president && (!MyGame.user.manager))
+                    FormFA.Load_Perc();
+                if (MyGame.user.president || MyGame.user.manager)
+                    FormFA.ShowDialog();
+                else
+                {
+                    FormFA.Zapolnit_FA();
+                    FormFA.Zapolnit_Perc();
+                    FormFA.Loading();
+                    while (FormFA.days > 0)
+                        FormFA.SimulateDay(true);
+                    FormFA.Exit();
+                }
+            }
+            Proverki();
         }
 
         /// <summary>
