@@ -31,9 +31,8 @@ namespace TBM2010
 					string str;
 					str = Application.ExecutablePath;
 					int j;
-					// Walks back to the last backslash so that str ends up as the executable's
-					// folder. This assumes a Windows path that contains at least one backslash;
-					// without one, j goes below zero and indexing throws.
+					// Walks back to the last directory separator so that str ends up as the
+					// executable's folder.
 					for (j = str.Length-1;str[j]!=Path.DirectorySeparatorChar;j--);
 					str = str.Remove(j + 1);
 					// Logs are stored per save, then per season, then per day, and each folder

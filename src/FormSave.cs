@@ -705,7 +705,7 @@ namespace TBM2010
             this.ok = true;
 
             // saveDir is the folder of the executable plus "\saves". lastInd ends at the last
-            // backslash in the path.
+            // directory separator in the path.
             temp = Application.ExecutablePath;
             for (i = 0; i < temp.Length; i++)
                 if (temp[i] == Path.DirectorySeparatorChar)
