@@ -360,6 +360,8 @@ namespace TBM2010
 						if (d > 3) ps.s_quad++;
 						if (eject) ps.s_eject++;
 						if (p == mvp) ps.s_pl_match++;
+						// what a player off the bench gives counts towards the sixth man award
+						if (!p.started) p.sixth_man += Itog(p);
 						p.total_week_games++; p.total_week_points += p.st_points; p.total_week_rebs += p.st_off_reb + p.st_def_reb;
 						p.total_week_ass += p.st_assist; p.total_week_steals += p.st_steal; p.total_week_blocks += p.st_block;
 						p.total_month_games++; p.total_month_points += p.st_points; p.total_month_rebs += p.st_off_reb + p.st_def_reb;

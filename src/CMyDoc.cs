@@ -59,7 +59,7 @@ namespace TBM2010
 			MyGame = this;
 		}
         [XmlIgnore]
-        public static PrivateFontCollection pfc;
+        public static FontSet pfc;
 		public bool eng;
 		public double limit;
 		public bool editDraft;

@@ -2755,7 +2755,7 @@ namespace TBM2010
         /// </summary>
         private void AddFonts()
         {
-            CMyDoc.pfc = new System.Drawing.Text.PrivateFontCollection();
+            CMyDoc.pfc = new FontSet();
             System.Resources.ResourceManager f1 = new System.Resources.ResourceManager(this.GetType());
             string path = GetRootDirectory();
             try

@@ -109,7 +109,7 @@ namespace TBM2010
             // pictureBox1
             // 
             this.pictureBox1.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBox1.Location = new System.Drawing.Point(588, 4);
+            this.pictureBox1.Location = new System.Drawing.Point(650, 4);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(40, 40);
             this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
@@ -128,19 +128,19 @@ namespace TBM2010
             this.dataGridView1.Columns.Add("c3", (!eng ? "требования" : "demands"));
             this.dataGridView1.Columns.Add("c4", (!eng ? "лучшее предл." : "best offer"));
             this.dataGridView1.Columns.Add("c5", (!eng ? "подписан" : "signed"));
-            this.dataGridView1.Columns[0].Width = 55;
+            this.dataGridView1.Columns[0].Width = 60;
             this.dataGridView1.Columns[1].Width = 110;
             this.dataGridView1.Columns[2].Width = 150;
-            this.dataGridView1.Columns[3].Width = 170;
-            this.dataGridView1.Columns[4].Width = 55;
-            this.dataGridView1.Columns[5].Width = 55;
+            this.dataGridView1.Columns[3].Width = 230;
+            this.dataGridView1.Columns[4].Width = 60;
+            this.dataGridView1.Columns[5].Width = 50;
             this.dataGridView1.Location = new System.Drawing.Point(12, 48);
             this.dataGridView1.MultiSelect = false;
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.ReadOnly = true;
             this.dataGridView1.RowHeadersVisible = false;
             this.dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridView1.Size = new System.Drawing.Size(616, 300);
+            this.dataGridView1.Size = new System.Drawing.Size(678, 300);
             this.dataGridView1.TabIndex = 0;
             this.dataGridView1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.Cell_Click);
             this.dataGridView1.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.info_Click);
@@ -231,7 +231,7 @@ namespace TBM2010
             // 
             // button1
             // 
-            this.button1.Location = new System.Drawing.Point(553, 387);
+            this.button1.Location = new System.Drawing.Point(615, 387);
             this.button1.Name = "button1";
             this.button1.Size = new System.Drawing.Size(75, 23);
             this.button1.TabIndex = 9;
@@ -244,7 +244,7 @@ namespace TBM2010
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(640, 420);
+            this.ClientSize = new System.Drawing.Size(702, 420);
             this.ControlBox = false;
             this.Controls.Add(this.dataGridView1);
             this.Controls.Add(this.radioButton1);

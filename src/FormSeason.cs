@@ -590,13 +590,16 @@ namespace TBM2010
 				MyGame.tradeProgress = false;
 				MyGame.TradeProgresses(d == 117, tmr);
 			}
-			// Signings: the day's offers are settled, then every club bids.
+			// Signings: the day's offers are settled (the user may be told in a message box), then
+			// every club bids.
+			tmr.Stop();
 			fa.After();
 			for (int i = 0; i < MyGame.kolvo_teams; i++)
 			{
 				fa.team = i;
 				fa.SimulateDay(true);
 			}
+			tmr.Start();
 			// Training: players who have a trainer, and the user's team on a training day.
 			for (int i = 0; i < MyGame.kolvo_teams; i++)
 				for (int j = 0; j < 15; j++)
