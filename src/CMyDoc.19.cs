@@ -28,6 +28,7 @@ namespace TBM2010
                         // judges are drawn, so judgesSlamDunkAll must hold at least five different
                         // entries among its first 15.
                         q--;
+                        break;
                     }
                 }
             }

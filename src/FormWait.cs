@@ -129,8 +129,6 @@ namespace TBM2010
 			this.Update();
 			tmr=new System.Windows.Forms.Timer();
 			tmr.Tick+=new EventHandler(this.Tickaet1);
-			// The pool holds three prospects per club; ReadXML sized it for 30 clubs.
-			Array.Resize(ref MyGame.rookies, MyGame.kolvo_teams*3);
 			while (MyGame.rookies[gl_rok++]!=null) ;
 			gl_rok--;
 			// A 10 ms interval lets each tick handle one team and give control back to the message
@@ -487,11 +485,12 @@ namespace TBM2010
 			
 			progressBar1.Value=0;
 			i++;
-			// The window closes as soon as the last team is done. The check at the top covers a
-			// tick already queued.
+			// The window closes as soon as the last team is done, after the pool is ranked as
+			// Tickaet2 ranks it. The check at the top covers a tick already queued.
 			if (i==MyGame.kolvo_teams)
 			{
 				tmr.Stop();
+				MyGame.Prognoz(false);
 				this.Close();
 			}
 		}
