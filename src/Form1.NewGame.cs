@@ -57,63 +57,61 @@ namespace TBM2010
         /// </summary>
         public void NewGame(FormNewClub fn)
         {
-            {
-                MyGame.arcade = fn.check_arcade.Checked;
-                MyGame.uvoln = fn.checkBox_uvoln.Checked;
-                MyGame.rashir = fn.checkBox_rassir.Checked;
-                #region Новый клуб
-                int t = MyGame.kolvo_teams;
-                CTeam team = new CTeam();
-                MyGame.NBATeams[t] = team;
-                team.city = fn.textBox_city.Text;
-                team.name = fn.textBox_team.Text;
-                team.abbr = fn.textBox_abbr.Text;
-                if (fn.radio_atlantic.Checked) team.division = "Atlantic";
-                else if (fn.radio_central.Checked) team.division = "Central";
-                else if (fn.radio_se.Checked) team.division = "Southeast";
-                else if (fn.radio_pacif.Checked) team.division = "Pacific";
-                else if (fn.radio_sw.Checked) team.division = "Southwest";
-                else team.division = "Northwest";
-                team.logo = fn.pictureBox1.Image;
-                team.lodo_ind = 100;
-                team.unic_num = t;
-                team.establish = MyGame.year;
-                team.team_stats[0] = new CStats();
-                team.place = (short)(t + 1);
-                team.prestige_place = t + 1;
-                team.budget_pl = (int)(MyGame.limit * 1000000);
-                team.budget = team.budget_pl;
-                for (int round = 1; round < 3; round++)
-                    for (int y = MyGame.first + 1; y < MyGame.first + 4; y++)
-                    {
-                        DraftPick d = new DraftPick();
-                        d.round = (short)round;
-                        d.year = y;
-                        d.team = (short)t;
-                        d.str = d.round + (eng ? (round == 1 ? "st pick " : "nd pick ") : "-й выбор ") + team.name + (eng ? " in draft " : " в ") + d.year + (eng ? "" : "-м");
-                        team.AddDraftPick(d);
-                    }
-                MyGame.kolvo_teams = t + 1;
-                Array.Resize(ref MyGame.rookies, MyGame.kolvo_teams * 3);
-                MyGame.awards[0].kolvo_teams = MyGame.kolvo_teams;
-                MyGame.created_team = true;
-                #endregion
-                #region Должности пользователя
-                CPersonal user = MyGame.user;
-                team.president = user.president = fn.checkBox_president.Checked;
-                team.manager = user.manager = fn.checkBox_manager.Checked;
-                team.headCoach = user.headCoach = fn.checkBox_headCoach.Checked;
-                if (user.president) team.bot_president = user;
-                if (user.manager) team.bot_manager = user;
-                if (user.headCoach) team.bot_headCoach = user;
-                user.myTeam = MyGame.MyTeam = t;
-                user.years = MyGame.contr_years;
-                #endregion
-                if (MyGame.rashir)
-                    for (int i = 0; i < MyGame.rash.Length; i++)
-                        MyGame.rash[i] = MyGame.first + 2 * (i + 1);
-                MyGame.MyFace = new Bitmap(70, 70);
-            }
+            MyGame.arcade = fn.check_arcade.Checked;
+            MyGame.uvoln = fn.checkBox_uvoln.Checked;
+            MyGame.rashir = fn.checkBox_rassir.Checked;
+            #region Новый клуб
+            int t = MyGame.kolvo_teams;
+            CTeam team = new CTeam();
+            MyGame.NBATeams[t] = team;
+            team.city = fn.textBox_city.Text;
+            team.name = fn.textBox_team.Text;
+            team.abbr = fn.textBox_abbr.Text;
+            if (fn.radio_atlantic.Checked) team.division = "Atlantic";
+            else if (fn.radio_central.Checked) team.division = "Central";
+            else if (fn.radio_se.Checked) team.division = "Southeast";
+            else if (fn.radio_pacif.Checked) team.division = "Pacific";
+            else if (fn.radio_sw.Checked) team.division = "Southwest";
+            else team.division = "Northwest";
+            team.logo = fn.pictureBox1.Image;
+            team.lodo_ind = 100;
+            team.unic_num = t;
+            team.establish = MyGame.year;
+            team.team_stats[0] = new CStats();
+            team.place = (short)(t + 1);
+            team.prestige_place = t + 1;
+            team.budget_pl = (int)(MyGame.limit * 1000000);
+            team.budget = team.budget_pl;
+            for (int round = 1; round < 3; round++)
+                for (int y = MyGame.first + 1; y < MyGame.first + 4; y++)
+                {
+                    DraftPick d = new DraftPick();
+                    d.round = (short)round;
+                    d.year = y;
+                    d.team = (short)t;
+                    d.str = d.round + (eng ? (round == 1 ? "st pick " : "nd pick ") : "-й выбор ") + team.name + (eng ? " in draft " : " в ") + d.year + (eng ? "" : "-м");
+                    team.AddDraftPick(d);
+                }
+            MyGame.kolvo_teams = t + 1;
+            Array.Resize(ref MyGame.rookies, MyGame.kolvo_teams * 3);
+            MyGame.awards[0].kolvo_teams = MyGame.kolvo_teams;
+            MyGame.created_team = true;
+            #endregion
+            #region Должности пользователя
+            CPersonal user = MyGame.user;
+            team.president = user.president = fn.checkBox_president.Checked;
+            team.manager = user.manager = fn.checkBox_manager.Checked;
+            team.headCoach = user.headCoach = fn.checkBox_headCoach.Checked;
+            if (user.president) team.bot_president = user;
+            if (user.manager) team.bot_manager = user;
+            if (user.headCoach) team.bot_headCoach = user;
+            user.myTeam = MyGame.MyTeam = t;
+            user.years = MyGame.contr_years;
+            #endregion
+            if (MyGame.rashir)
+                for (int i = 0; i < MyGame.rash.Length; i++)
+                    MyGame.rash[i] = MyGame.first + 2 * (i + 1);
+            MyGame.MyFace = new Bitmap(70, 70);
             LoadData(new System.Resources.ResourceManager(this.GetType()));
             FormWait fw = new FormWait();
             fw.MyGame = MyGame;
