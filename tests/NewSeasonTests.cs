@@ -219,6 +219,15 @@ namespace TBM2010.Tests
                 Assert.Equal(g.rookies.Length, Get<DataGridView>(fr, "dataGridView1").RowCount);
             }
             CPlayer rookie = g.rookies[0];
+            // The club's staff is drawn at random and may hold no scout; hire one then.
+            CTeam t = g.NBATeams[g.MyTeam];
+            if (!t.personal.Any(p => p != null && p.scout && p.tr_avaliable))
+            {
+                CPersonal s;
+                do { s = new CPersonal(); s.gen_vse(0); } while (!s.scout);
+                s.myTeam = g.MyTeam;
+                t.personal[0] = s;
+            }
             CPersonal scout;
             using (var fs = new FormRookieScout(true))
             {
