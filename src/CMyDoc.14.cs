@@ -217,9 +217,10 @@ namespace TBM2010
                 perc.scout = true;
                 perc.greed = pl.greed;
                 // ratings falls in 20 to menOvr - 1 and potenc in age / 2 to menOvr - 1; age 36
-                // and menOvr 70 give 20 to 69 and 18 to 69.
-                perc.ratings = rand.Next(pl.menOvr() - 20) + 20;
-                perc.potenc = pl.age / 2 + rand.Next(pl.menOvr() - pl.age / 2);
+                // and menOvr 70 give 20 to 69 and 18 to 69. A low menOvr (it falls with age)
+                // gives the bottom of the range.
+                perc.ratings = rand.Next(Math.Max(1, pl.menOvr() - 20)) + 20;
+                perc.potenc = pl.age / 2 + rand.Next(Math.Max(1, pl.menOvr() - pl.age / 2));
             }
 
             // A filled name shows a branch chose a role; otherwise the staff object is discarded.
@@ -422,8 +423,8 @@ namespace TBM2010
                 perc.age = pl.age;
                 perc.scout = true;
                 perc.greed = pl.greed;
-                perc.ratings = rand.Next(pl.menOvr() - 20) + 20;
-                perc.potenc = pl.age / 2 + rand.Next(pl.menOvr() - pl.age / 2);
+                perc.ratings = rand.Next(Math.Max(1, pl.menOvr() - 20)) + 20;
+                perc.potenc = pl.age / 2 + rand.Next(Math.Max(1, pl.menOvr() - pl.age / 2));
             }
 
             if (perc.name != null)

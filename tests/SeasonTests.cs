@@ -78,9 +78,11 @@ namespace TBM2010.Tests
                 while (g.cur_day < 111)
                     PlayToday(f);
                 // the All-Star teams are picked before day 111: East (42) from the East clubs,
-                // West (43) from the others, and the rookie teams (44, 45)
+                // West (43) from the others, and the rookie teams (44, 45); injured picks are kept
+                // after the twelve
                 for (int t = 42; t < 46; t++)
-                    Assert.Equal(12, System.Array.FindAll(g.NBATeams[t].roster, p => p != null).Length);
+                    for (int i = 0; i < 12; i++)
+                        Assert.NotNull(g.NBATeams[t].roster[i]);
                 foreach (CPlayer p in g.NBATeams[42].roster)
                     if (p != null) Assert.Contains(g.NBATeams[p.myTeam].division, new[] { "Atlantic", "Central", "Southeast" });
                 foreach (CPlayer p in g.NBATeams[43].roster)
