@@ -13,10 +13,10 @@ public partial class CMyDoc : IDisposable
   /// </summary>
   public void Shot(CPlayer at, CPlayer def)
   {
-    // When slam_dunk is set, the call only clears it and simulates nothing.
+    // A dunk from the post (slam_dunk) is played as this shot, and the flag is cleared.
     if (slam_dunk)
       slam_dunk = false;
-    else {
+    {
       bool traveling = false;
       int turnoverFactor = 1;
       // The higher factor applies only when the shooter is raz and his st_turnover has reached

@@ -447,7 +447,8 @@ namespace TBM2010
         /// <summary>
         /// Plays one match: simulated when no side is hand-coached (or the user asks for a fast
         /// game), otherwise live in the modal FormGame with the timer stopped. per is the match
-        /// caption, e.g. "1st playoffs round, 2nd game".
+        /// caption, e.g. "1st playoffs round, 2nd game". The game's date falls in year up to
+        /// December (day 61) and in year + 1 from January, as ReturnDate counts.
         /// </summary>
         public void Sygrat_match(CMatch cur_game, string per, Timer tmr)
         {
@@ -489,7 +490,7 @@ namespace TBM2010
                     }
 					play_game(cur_game);
 					cur_game.date=NBATeams[(int)match.home_team].fullName() +
-						" vs. " + NBATeams[(int)match.away_team].fullName() + " - " +(year+1) +", " +ReturnDateStr()+" ("+per+")";
+						" vs. " + NBATeams[(int)match.away_team].fullName() + " - " +(cur_day > 61 ? year+1 : year) +", " +ReturnDateStr()+" ("+per+")";
                     if (fictious != null)
                     {
                         // Control returns to the user after the game. The temporary coach is
@@ -506,7 +507,7 @@ namespace TBM2010
 					tmr.Stop();
 					FormGame f1=new FormGame(eng);
 					f1.Text=NBATeams[(int)match.home_team].fullName() +
-						" vs. " + NBATeams[(int)match.away_team].fullName() + " - " +(year+1) +", " +ReturnDateStr()+" ("+per+")";
+						" vs. " + NBATeams[(int)match.away_team].fullName() + " - " +(cur_day > 61 ? year+1 : year) +", " +ReturnDateStr()+" ("+per+")";
 					// The simulator writes to these match-window controls during play. They are
 					// cleared afterwards so it does not touch a disposed form.
 					but=f1.button1;
@@ -526,7 +527,7 @@ namespace TBM2010
 					ekran=null;
 					lbl=null;
 					match.date=NBATeams[(int)match.home_team].fullName() +
-						" vs. " + NBATeams[(int)match.away_team].fullName() + " - " +(year+1) +", " +ReturnDateStr()+" ("+per+")";
+						" vs. " + NBATeams[(int)match.away_team].fullName() + " - " +(cur_day > 61 ? year+1 : year) +", " +ReturnDateStr()+" ("+per+")";
 					game_st=false;
 					f1.Dispose();
 					tmr.Start();

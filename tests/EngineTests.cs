@@ -55,18 +55,40 @@ namespace TBM2010.Tests
             Assert.NotEqual(m2.home_points, m2.away_points);
         }
 
-        [Fact]
-        public void TieAfterFourQuartersIsPlayedOnInOvertimeOnScreen()
+        // a match started live, with the controls play_game and OnButton drive on FormGame
+        static void OnScreen(CMyDoc g, CMatch m)
         {
-            var g = TestGame.Create(headCoach: false);
-            var m = Game(g, 1);
-            // the controls play_game and OnButton drive on FormGame
             g.ekran = new ListBox(); g.lbl = new Label(); g.lbl_shot = new Label();
             g.lbl_away_sch = new Label(); g.lbl_home_sch = new Label();
             g.but = new Button(); g.but_timeout = new Button(); g.but_subs = new Button(); g.but_strat = new Button();
             g.wait = 0;
             g.Ochistka(m);
             g.play_game(m);
+        }
+
+        [Fact]
+        public void DunkFromThePostIsPlayedAndTheNextPressHasSomethingToDo()
+        {
+            var g = TestGame.Create(headCoach: false);
+            var m = Game(g, 1);
+            OnScreen(g, m);
+            CTeam home = g.NBATeams[m.home_team], away = g.NBATeams[m.away_team];
+            // what_do clears action 5 to 0, and the post move's dunk hands on to Shot
+            g.action = 0;
+            int lines = g.ekran.Items.Count;
+            g.slam_dunk = true;
+            g.Shot(home.C, away.C);
+            Assert.False(g.slam_dunk);
+            Assert.True(g.ekran.Items.Count > lines);
+            Assert.NotEqual(0, g.action);
+        }
+
+        [Fact]
+        public void TieAfterFourQuartersIsPlayedOnInOvertimeOnScreen()
+        {
+            var g = TestGame.Create(headCoach: false);
+            var m = Game(g, 1);
+            OnScreen(g, m);
             CTeam home = g.NBATeams[m.home_team], away = g.NBATeams[m.away_team];
             // the fourth quarter ends on a tie
             g.quat = g.mt.quat = 4;
