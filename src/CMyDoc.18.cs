@@ -535,6 +535,19 @@ namespace TBM2010
                         + skills[rnd_max].fullName() + " (" + NBATeams[skills[rnd_max].myTeam].abbr + ")" + (eng ? " by " : " на ") + sklls_rnd2 + (eng ? " seconds in the final round of the competition" : " сек. во втором раунде соревнования."));
             if (skills[max].myTeam == MyTeam) this.AddAwardPoints(3);
 
+            SimulateSlamDunk();
+        }
+
+        /// <summary>
+        /// The slam dunk contest of the All-Star weekend: four dunkers, two rounds, the final and
+        /// the winner's awards.
+        /// </summary>
+        public void SimulateSlamDunk()
+        {
+            int i = new int(), j, num;
+            int roundpoints;
+            int tochnosty;
+
             //Конкурс бросков в прыжке
             for (int a6 = 0; a6 < 4; a6++)
             {

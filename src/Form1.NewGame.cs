@@ -8,8 +8,8 @@ namespace TBM2010
     {
         /// <summary>
         /// Start of a new game after MyGame.Initialize: the user's new club and posts (FormNewClub),
-        /// then the first season's staff, prospects and schedule, as a new season ends
-        /// (startseasonToolStripMenuItem_Click).
+        /// the first season's staff and prospects, the pre-season free-agent window, then the
+        /// schedule, as a new season ends (startseasonToolStripMenuItem_Click).
         /// </summary>
         private void newgameToolStripMenuItem_Click()
         {
@@ -49,7 +49,7 @@ namespace TBM2010
                     FormFA.Exit();
                 }
             }
-            Proverki();
+            NewGameSchedule();
         }
 
         /// <summary>
@@ -105,6 +105,7 @@ namespace TBM2010
             if (user.president) team.bot_president = user;
             if (user.manager) team.bot_manager = user;
             if (user.headCoach) team.bot_headCoach = user;
+            user.gen_vse(user.president, user.manager, user.headCoach);
             user.myTeam = MyGame.MyTeam = t;
             user.years = MyGame.contr_years;
             #endregion
@@ -123,10 +124,31 @@ namespace TBM2010
             fw.Activated += new System.EventHandler(fw.New_Game);
             fw.ShowDialog();
             fw.Dispose();
+            // the free staff pool, as a new season fills it (FormWait.Tickaet2): a candidate per
+            // rookie slot, presidents left out
+            for (int i = 0; i < MyGame.rookies.Length; i++)
+            {
+                CPersonal n = new CPersonal();
+                n.gen_vse(1);
+                if (n.president == false)
+                    MyGame.add_to_FPerc(n);
+            }
             MyGame.Standings();
             fw = new FormWait();
             fw.MyGame = MyGame;
             fw.New_Game3();
+            fw.Dispose();
+            MyGame.Sort_Perc();
+            MyGame.Sort_FA();
+        }
+
+        /// <summary>
+        /// The first season's schedule, after the pre-season free-agent window.
+        /// </summary>
+        public void NewGameSchedule()
+        {
+            FormWait fw = new FormWait();
+            fw.MyGame = MyGame;
             fw.pictureBox1.Image = wait_picture();
             if (!eng)
                 fw.label1.Text = "Составление расписания ...";

@@ -152,15 +152,15 @@ else
         return;
        }
 }
-       // zarp is the asking total, summed over the first want_years-1 years, with want_percent of
-       // growth applied each year. The last year is left out. For example, 1.0 for 3 years at 10%
-       // gives 1.0+1.1 = 2.1, and a one-year ask stays at 1.0.
+       // zarp is the asking total, summed over all want_years years, with want_percent of
+       // growth applied each year. For example, 1.0 for 3 years at 10%
+       // gives 1.0+1.1+1.21 = 3.31, and a one-year ask stays at 1.0.
        double zarp=0;
         double att=MyGame.freeAgents[dataGridView1.CurrentRow.Index].want_wage;
         if(MyGame.freeAgents[dataGridView1.CurrentRow.Index].want_years>1)
         {     
         
-        for(int i=1;i<MyGame.freeAgents[dataGridView1.CurrentRow.Index].want_years;i++)
+        for(int i=0;i<MyGame.freeAgents[dataGridView1.CurrentRow.Index].want_years;i++)
         {
          zarp=zarp+att;
          att=att+att*MyGame.freeAgents[dataGridView1.CurrentRow.Index].want_percent/100;
@@ -616,7 +616,7 @@ else
         if(MyGame.freeAgents[dataGridView1.CurrentRow.Index].want_years>1)
         {     
         
-        for(int i=1;i<MyGame.freeAgents[dataGridView1.CurrentRow.Index].want_years;i++)
+        for(int i=0;i<MyGame.freeAgents[dataGridView1.CurrentRow.Index].want_years;i++)
         {
          zarp=zarp+att;
          att=att+att*MyGame.freeAgents[dataGridView1.CurrentRow.Index].want_percent/100;

@@ -438,11 +438,11 @@ namespace TBM2010
         {
             dataGridView1.RowCount = 0;
             Zapolnit_Perc();
-            // The link follows the first staff entry (offer for an empty pool): offer in blue when its bestPr_team is not
+            // The link follows the first staff entry: offer in blue when its bestPr_team is not
             // the user's team, dismiss in red when it is.
             if (!eng)
             {
-                if (MyGame.freePerconal[0] == null || MyGame.freePerconal[0].bestPr_team != MyGame.MyTeam)
+                if (MyGame.freePerconal[0].bestPr_team != MyGame.MyTeam)
                 {
                     linkLabel1.Text = "предложить";
                     linkLabel1.LinkColor = Color.Blue;
@@ -455,7 +455,7 @@ namespace TBM2010
             }
             else
             {
-                if (MyGame.freePerconal[0] == null || MyGame.freePerconal[0].bestPr_team != MyGame.MyTeam)
+                if (MyGame.freePerconal[0].bestPr_team != MyGame.MyTeam)
                 {
                     linkLabel1.Text = "offer";
                     linkLabel1.LinkColor = Color.Blue;

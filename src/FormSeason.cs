@@ -547,7 +547,7 @@ namespace TBM2010
 				MyGame.all_star_game = false;
 			}
 			// The contests: live for a user who coaches by hand without fast games, otherwise
-			// simulated (the simulation runs the slam dunk contest as well).
+			// simulated; the slam dunk contest is simulated either way.
 			if (d == 112)
 			{
 				if (MyGame.user.headCoach && !MyGame.skipGames)
@@ -563,6 +563,7 @@ namespace TBM2010
 						f.MyGame = MyGame;
 						f.ShowDialog();
 					}
+					MyGame.SimulateSlamDunk();
 					tmr.Start();
 				}
 				else MyGame.Simulate3PointShootout();

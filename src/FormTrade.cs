@@ -150,7 +150,7 @@ namespace TBM2010
             this.numeric_predl.DecimalPlaces = 1;
             this.numeric_predl.Location = new System.Drawing.Point(12, 354);
             this.numeric_predl.Maximum = new decimal(new int[] { 100, 0, 0, 0 });
-            this.numeric_predl.Minimum = new decimal(new int[] { 100, 0, 0, -2147483648 });
+            this.numeric_predl.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
             this.numeric_predl.Name = "numeric_predl";
             this.numeric_predl.Size = new System.Drawing.Size(60, 20);
             this.numeric_predl.ValueChanged += new System.EventHandler(this.numeric_ValueChanged);
@@ -168,7 +168,7 @@ namespace TBM2010
             this.numeric_otvet.DecimalPlaces = 1;
             this.numeric_otvet.Location = new System.Drawing.Point(490, 354);
             this.numeric_otvet.Maximum = new decimal(new int[] { 100, 0, 0, 0 });
-            this.numeric_otvet.Minimum = new decimal(new int[] { 100, 0, 0, -2147483648 });
+            this.numeric_otvet.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
             this.numeric_otvet.Name = "numeric_otvet";
             this.numeric_otvet.Size = new System.Drawing.Size(60, 20);
             this.numeric_otvet.ValueChanged += new System.EventHandler(this.numeric_ValueChanged);

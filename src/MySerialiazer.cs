@@ -214,6 +214,10 @@ namespace TBM2010
 			// and all-star game from the awards, overriding any ID lookup done above.
 			MyGame.match_days[111].today_games[0] = aw.rookies_game;
 			MyGame.match_days[113].today_games[0] = aw.all_star_game;
+			// The contest arrays are not saved ([XmlIgnore]); they are made anew for the entrants.
+			MyGame.slamDunk = new CPlayer[4];
+			MyGame.skills = new CPlayer[4];
+			MyGame.n3pointShoot = new CPlayer[6];
 			for (int i=0;i<4;i++)
 			{
 				if (MyGame.n3pointShoot_ID[i] > 0)

@@ -92,6 +92,54 @@ namespace TBM2010.Tests
             }
         }
 
+        // Answers Yes to every message box the form opens while the timer runs.
+        static Timer AnswerYes()
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form m in Application.OpenForms)
+                    if (m.Modal && !(m is FormFA)) { m.DialogResult = DialogResult.Yes; break; }
+            };
+            t.Start();
+            return t;
+        }
+
+        [Fact]
+        public void FreeAgentWeighsATwoYearOfferAgainstBothYearsOfHisAsk()
+        {
+            var g = TestGame.Create(president: false, manager: true, headCoach: true);
+            using (var f = new FormFA(true))
+            using (var yes = AnswerYes())
+            {
+                f.MyGame = g;
+                f.pres = false;
+                f.season = true;
+                g.Sort_FA();
+                f.Load_FA();
+                f.Show();
+                // one the user signs on the spot: under 1 M$, not valuable, no offer pending
+                int row = Array.FindIndex(g.freeAgents, x => x != null && x.want_wage < 1 && !x.valuable && x.bestPr_team == 50);
+                var a = g.freeAgents[row];
+                a.want_years = 2;
+                var grid = (DataGridView)f.Controls.Find("dataGridView1", true)[0];
+                grid.CurrentCell = grid.Rows[row].Cells[1];
+                var wage = (NumericUpDown)f.Controls.Find("numericUpDown1", true)[0];
+                ((NumericUpDown)f.Controls.Find("numericUpDown2", true)[0]).Value = 2;
+                ((NumericUpDown)f.Controls.Find("numericUpDown3", true)[0]).Value = a.want_percent;
+                ((ComboBox)f.Controls.Find("comboBox1", true)[0]).SelectedIndex = a.want_role;
+                var offer = typeof(FormFA).GetMethod("linkLabel1_LinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                var mine = g.NBATeams[g.MyTeam];
+                wage.Value = (decimal)a.want_wage / 2;
+                offer.Invoke(f, new object[] { null, null });
+                Assert.DoesNotContain(a, mine.roster);
+                wage.Value = (decimal)a.want_wage;
+                offer.Invoke(f, new object[] { null, null });
+                Assert.Contains(a, mine.roster);
+                Assert.Equal(2, a.years);
+            }
+        }
+
         // Two computer clubs, interest of each side computed as TradeDay does.
         static TradePack Pack(CMyDoc g, int p, int o, bool good)
         {

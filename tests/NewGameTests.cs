@@ -38,5 +38,27 @@ namespace TBM2010.Tests
             Assert.NotNull(g.match_days[1]);
             Assert.NotNull(g.rookies[0]);
         }
+
+        [Fact]
+        public void NewGameFillsTheFreeStaffPoolAndGivesTheUserHisPostsRatingsBeforeTheWindow()
+        {
+            var g = TestGame.Create(president: true, manager: false, headCoach: true, schedule: false);
+            // the pre-season window runs on day 0, before the schedule
+            Assert.Equal(0, g.cur_day);
+            var u = g.user;
+            Assert.False(string.IsNullOrEmpty(u.name) || string.IsNullOrEmpty(u.surname));
+            Assert.True(u.age > 0 && u.tran > 0 && u.motiv > 0);
+            Assert.Equal(0, u.obmen + u.contr);
+            Assert.NotNull(g.freePerconal[0]);
+            Assert.DoesNotContain(g.freePerconal, p => p != null && p.president);
+            using (var f = new FormFA(true))
+            {
+                f.MyGame = g;
+                f.season = true;
+                g.Sort_Perc();
+                f.Load_Perc();
+                Assert.True(((System.Windows.Forms.DataGridView)f.Controls.Find("dataGridView1", true)[0]).RowCount > 1);
+            }
+        }
     }
 }

@@ -10,7 +10,7 @@ namespace TBM2010.Tests
     /// </summary>
     public class SeasonTests
     {
-        static CMyDoc Game(bool headCoach = false)
+        internal static CMyDoc Game(bool headCoach = false)
         {
             var g = TestGame.Create(president: true, manager: false, headCoach: headCoach);
             for (int i = 0; i < 13; i++)
@@ -20,7 +20,7 @@ namespace TBM2010.Tests
         }
 
         // "sim current day", then the form's timer until the day is over
-        static void PlayToday(FormSeason f)
+        internal static void PlayToday(FormSeason f)
         {
             ((Button)f.Controls["button_sim_today"]).PerformClick();
             while (f.idet)
@@ -112,6 +112,24 @@ namespace TBM2010.Tests
                 }
                 Assert.Equal(8, System.Array.FindAll(aw.playoff_days[0].today_games, m => m != null).Length);
                 Assert.False(f.Controls["button_sim_today"].Enabled);
+            }
+        }
+
+        [Fact]
+        public void SlamDunkContestCrownsOneOfItsFourDunkersInTheAwards()
+        {
+            var g = TestGame.Create();
+            var dunkers = new[] { g.NBATeams[0].roster[0], g.NBATeams[1].roster[1], g.NBATeams[2].roster[2], g.NBATeams[3].roster[3] };
+            g.slamDunk = (CPlayer[])dunkers.Clone();
+            g.SimulateSlamDunk();
+            var aw = g.awards[g.year - g.first];
+            var champs = System.Array.FindAll(dunkers, p => p.player_stats[g.year - p.first_year].slam_dunk_ch);
+            Assert.Single(champs);
+            Assert.Equal(champs[0].fullName() + " (" + champs[0].position() + " " + g.NBATeams[champs[0].myTeam].abbr + ")", aw.slamChamp);
+            foreach (var p in dunkers)
+            {
+                Assert.True(p.player_stats[g.year - p.first_year].slam_dunk);
+                Assert.Contains(aw.slamDunk, s => s != null && s.StartsWith(p.fullName() + " ("));
             }
         }
 

@@ -25,7 +25,7 @@ namespace TBM2010.Tests
             return ds;
         }
 
-        public static CMyDoc Create(bool president = true, bool manager = true, bool headCoach = true)
+        public static CMyDoc Create(bool president = true, bool manager = true, bool headCoach = true, bool schedule = true)
         {
             Main = new Form1();
             Main.MyGame = new CMyDoc();
@@ -40,6 +40,8 @@ namespace TBM2010.Tests
             fn.checkBox_manager.Checked = manager;
             fn.checkBox_headCoach.Checked = headCoach;
             Main.NewGame(fn);
+            if (schedule)
+                Main.NewGameSchedule();
             return Main.MyGame;
         }
     }
