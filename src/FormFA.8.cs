@@ -299,9 +299,16 @@ namespace TBM2010
         }
 
         // Staff for a president; the players list only for a manager (see pictureBox1_Click).
+        // The pre-season window sets the free agents' asks where their list is filled, as the
+        // other branches do; the staff offers stay open to the president.
         public void Load_Perc()
         {
             Loading();
+            if (pres)
+            {
+                Zapolnit_FA();
+                linkLabel1.Enabled = true;
+            }
             radioButton1.Enabled = MyGame.user.manager;
             radioButton2.Checked = true;
         }

@@ -60,5 +60,25 @@ namespace TBM2010.Tests
                 Assert.True(((System.Windows.Forms.DataGridView)f.Controls.Find("dataGridView1", true)[0]).RowCount > 1);
             }
         }
+
+        [Fact]
+        public void APresidentOnlyClubIsSignedInThePreSeasonWindow()
+        {
+            var g = TestGame.Create(president: true, manager: false, headCoach: false, schedule: false);
+            using (var f = new FormFA(true))
+            {
+                // as Form1 runs the window for a president who isn't manager
+                f.pres = true;
+                f.MyGame = g;
+                f.days = 31;
+                f.Load_Perc();
+                f.Show();
+                var next = (System.Windows.Forms.Button)f.Controls.Find("button_next", true)[0];
+                while (f.days > 0)
+                    next.PerformClick();
+                f.Exit();
+            }
+            Assert.True(g.NBATeams[g.MyTeam].kolvo_players() >= 8);
+        }
     }
 }
