@@ -947,6 +947,8 @@ namespace TBM2010
                                             if (match_days[ji]!=null)
                                             Array.Clear(match_days[ji].today_games, 0, 15);
                                         }
+                                        match_days[113].today_games[0] = awards[year - first].all_star_game;
+                                        match_days[111].today_games[0] = awards[year - first].rookies_game;
 
                                         restart = true;
                                         break;
