@@ -125,13 +125,13 @@ namespace TBM2010
 
             half3p = new CPlayer[3];
             i = 0;
-            // This takes up to three entrants, in array order, whose score reaches the cut line.
-            // The two taken out above always qualify because their scores are higher.
-            for (int i5 = 0; i5 < 6; i5++)
+            // This takes the two entrants taken out above first, then fills the last place, in
+            // array order, from the rest whose score reaches the cut line.
+            for (int i5 = 0; i5 < 12; i5++)
             {
-                if (n3pointShoot[i5].round1 >= num)
+                if (i5 < 6 ? !n3pointShoot[i5].avaliable : (n3pointShoot[i5 - 6].avaliable && n3pointShoot[i5 - 6].round1 >= num))
                 {
-                    half3p[i] = n3pointShoot[i5];
+                    half3p[i] = n3pointShoot[i5 % 6];
                     ++i;
                 }
                 if (i == 3) break;
