@@ -340,9 +340,9 @@ namespace TBM2010
 
 				// Same traveling check as in the dribble branch.
 				if (rand.Next(at.drib * 30 * k) < 110 - at.drib) { probezh = true; goto probezhka; }
-				// Speed duel: the handler's speed minus a defAw roll sets the threshold, then the
+				// Speed duel: the defender's defAw minus a speed roll sets the threshold, then the
 				// shared outcome at l1 decides.
-				d = at.speed - rand.Next(def.defAw); p = rand.Next(100);
+				d = def.defAw - rand.Next(at.speed); p = rand.Next(100);
 				goto l1;
 
 			v_zone:
@@ -1137,7 +1137,7 @@ namespace TBM2010
 				// In the zone, traveling depends on flove: 100 - flove out of 1000*k, and never
 				// happens once flove is 100 or more.
 				if (rand.Next(k * 1000) < 100 - at.flove) { probezh = true; goto probezhka; }
-				d = at.speed - rand.Next(def.defAw); p = rand.Next(100);
+				d = def.defAw - rand.Next(at.speed); p = rand.Next(100);
 				goto l6;
 
 			pod_kolcom:
