@@ -6,6 +6,12 @@ namespace TBM2010
 {
 	public partial class CMyDoc :IDisposable {
 
+               // Points the first opposing defender guarding the outgoing player at the incoming one.
+               private void RedirectDef(CTeam opp, CPlayer outgoing, CPlayer incoming)
+               {
+                       if (opp.C.pers_def == (object)outgoing) { opp.C.pers_def = incoming; } else if (opp.PF.pers_def == (object)outgoing) { opp.PF.pers_def = incoming; } else if (opp.SF.pers_def == (object)outgoing) { opp.SF.pers_def = incoming; } else if (opp.SG.pers_def == (object)outgoing) { opp.SG.pers_def = incoming; } else if (opp.PG.pers_def == (object)outgoing) { opp.PG.pers_def = incoming; }
+               }
+
   //*CHANGE PLAY*//
                public void Substitude(CTeam team)
                {
@@ -53,6 +59,7 @@ for (int i = 0; i < 7; i++)
               CPlayer temp;
               temp = team.C;
               mt.awC = away_subs[i];
+              RedirectDef(home_t, temp, away_subs[i]);
               // The swap writes team.C, the mt mirror fields and both bench arrays. These must
               // stay in step or later lookups by slot will disagree. The newcomer copies the
               // outgoing player's defensive target.
@@ -64,6 +71,7 @@ for (int i = 0; i < 7; i++)
               CPlayer temp;
               temp = team.PF;
               mt.awPF = away_subs[i];
+              RedirectDef(home_t, temp, away_subs[i]);
               team.PF = mt.awPF; away_subs[i] = temp; mt.aw_subs[i] = temp; team.PF.pers_def = temp.pers_def; } } } 
                   if ((away_subs[i].pos1 == "SF" || away_subs[i].pos2 == "SF") && away_subs[i].st_startedC == no && away_subs[i].st_startedPF == no && away_subs[i].st_startedSG == no && away_subs[i].st_startedPG == no && away_subs[i].ustal > (away_subs[i].stamina - 100) && away_subs[i].st_fouls < (quat+1))
                   {
@@ -72,6 +80,7 @@ for (int i = 0; i < 7; i++)
               CPlayer temp;
               temp = team.SF;
               mt.awSF = away_subs[i];
+              RedirectDef(home_t, temp, away_subs[i]);
               team.SF = mt.awSF; away_subs[i] = temp; mt.aw_subs[i] = temp; team.SF.pers_def = temp.pers_def; } } }
                   if ((away_subs[i].pos1 == "SG" || away_subs[i].pos2 == "SG") && away_subs[i].st_startedC == no && away_subs[i].st_startedSF == no && away_subs[i].st_startedPF == no && away_subs[i].st_startedPG == no && away_subs[i].ustal > (away_subs[i].stamina - 100) && away_subs[i].st_fouls < (quat+1))
                   {
@@ -80,6 +89,7 @@ for (int i = 0; i < 7; i++)
               CPlayer temp;
               temp = team.SG;
               mt.awSG = away_subs[i];
+              RedirectDef(home_t, temp, away_subs[i]);
               team.SG = mt.awSG; away_subs[i] = temp; mt.aw_subs[i] = temp; team.SG.pers_def = temp.pers_def; } } }
                   if ((away_subs[i].pos1 == "PG" || away_subs[i].pos2 == "PG") && away_subs[i].st_startedC == no && away_subs[i].st_startedSF == no && away_subs[i].st_startedSG == no && away_subs[i].st_startedPF == no && away_subs[i].ustal > (away_subs[i].stamina - 100) && away_subs[i].st_fouls < (quat+1))
                   {
@@ -88,6 +98,7 @@ for (int i = 0; i < 7; i++)
               CPlayer temp;
               temp = team.PG;
               mt.awPG = away_subs[i];
+              RedirectDef(home_t, temp, away_subs[i]);
               team.PG = mt.awPG; away_subs[i] = temp; mt.aw_subs[i] = temp; team.PG.pers_def = temp.pers_def; } } }
                 }
                 // The home branch applies the same rules as the away branch, using home_subs,
@@ -101,6 +112,7 @@ for (int i = 0; i < 7; i++)
               CPlayer temp; 
               temp = team.C;
               mt.hoC = home_subs[i];
+              RedirectDef(away_t, temp, home_subs[i]);
               team.C = mt.hoC; home_subs[i] = temp; mt.ho_subs[i] = temp; team.C.pers_def = temp.pers_def; } } }
                   if ((home_subs[i].pos1 == "PF" || home_subs[i].pos2 == "PF") && home_subs[i].st_startedC == no && home_subs[i].st_startedSF == no && home_subs[i].st_startedSG == no && home_subs[i].st_startedPG == no && home_subs[i].ustal > (home_subs[i].stamina - 100) && home_subs[i].st_fouls < (quat+1))
                   {
@@ -109,6 +121,7 @@ for (int i = 0; i < 7; i++)
               CPlayer temp;
               temp = team.PF;
               mt.hoPF = home_subs[i];
+              RedirectDef(away_t, temp, home_subs[i]);
               team.PF = mt.hoPF; home_subs[i] = temp; mt.ho_subs[i] = temp; team.PF.pers_def = temp.pers_def; } } }
                   if ((home_subs[i].pos1 == "SF" || home_subs[i].pos2 == "SF") && home_subs[i].st_startedPF == no && home_subs[i].st_startedC == no && home_subs[i].st_startedSG == no && home_subs[i].st_startedPG == no && home_subs[i].ustal > (home_subs[i].stamina - 100) && home_subs[i].st_fouls < (quat+1))
                   {
@@ -117,6 +130,7 @@ for (int i = 0; i < 7; i++)
               CPlayer temp;
               temp = team.SF;
               mt.hoSF = home_subs[i];
+              RedirectDef(away_t, temp, home_subs[i]);
               team.SF = mt.hoSF; home_subs[i] = temp; mt.ho_subs[i] = temp; team.SF.pers_def = temp.pers_def; } } }
                   if ((home_subs[i].pos1 == "SG" || home_subs[i].pos2 == "SG") && home_subs[i].st_startedPF == no && home_subs[i].st_startedSF == no && home_subs[i].st_startedC == no && home_subs[i].st_startedPG == no && home_subs[i].ustal > (home_subs[i].stamina - 100) && home_subs[i].st_fouls < (quat+1))
                   {
@@ -125,6 +139,7 @@ for (int i = 0; i < 7; i++)
               CPlayer temp;
               temp = team.SG;
               mt.hoSG = home_subs[i];
+              RedirectDef(away_t, temp, home_subs[i]);
               team.SG = mt.hoSG; home_subs[i] = temp; mt.ho_subs[i] = temp; team.SG.pers_def = temp.pers_def; } } }
                   if ((home_subs[i].pos1 == "PG" || home_subs[i].pos2 == "PG") && home_subs[i].st_startedPF == no && home_subs[i].st_startedSF == no && home_subs[i].st_startedSG == no && home_subs[i].st_startedC == no && home_subs[i].ustal > (home_subs[i].stamina - 100) && home_subs[i].st_fouls < (quat+1))
                   {
@@ -133,6 +148,7 @@ for (int i = 0; i < 7; i++)
               CPlayer temp;
               temp = team.PG;
               mt.hoPG = home_subs[i];
+              RedirectDef(away_t, temp, home_subs[i]);
               team.PG = mt.hoPG; home_subs[i] = temp; mt.ho_subs[i] = temp; team.PG.pers_def = temp.pers_def; } } }
                 }
   }
