@@ -1355,9 +1355,9 @@ namespace TBM2010 {
                             action = 2;
                     }
                     else {
-                        // The side that lost the jump takes over; in automatic mode this is
+                        // The side that won the jump takes over; in automatic mode this is
                         // expressed from the defending team's point of view.
-                        if (NBATeams[pl.pers_def.myTeam] != home_t)
+                        if (NBATeams[pl.pers_def.myTeam] == home_t)
                             home_attack = true;
                         else
                             home_attack = false;
