@@ -672,6 +672,7 @@ namespace TBM2010
                 {
                     this.action = 1;
                 }
+                return 1;
             }
             return 0;
         }
