@@ -276,7 +276,7 @@ namespace TBM2010 {
 					S("Конец "+(quat-4)+" овертайма. Счёт по-прежнему равный.");
 					d = 1;
 				}
-				else if (mt.minute != 0 && mt.second != 0 && mt.shot == 0)
+				else if ((mt.minute != 0 || mt.second != 0) && mt.shot == 0)
 				{
 					S("Время на атаку истекло. Мяч переходит команде-сопернику");
 					// The turnover is charged to the player passed in and to that player's team,
@@ -491,7 +491,7 @@ namespace TBM2010 {
 						S("End of the "+(quat-4)+next_quat+" overtime. The score is still equal.");
 						d = 1;
 					}
-					else if (mt.minute != 0 && mt.second != 0 && mt.shot == 0) // если время для атаки закончилось - выбрать код 3
+					else if ((mt.minute != 0 || mt.second != 0) && mt.shot == 0) // если время для атаки закончилось - выбрать код 3
 					{
 						S("Time for attack has expired. The ball passes to the opponent");
 						pl.st_turnover++;
