@@ -615,10 +615,10 @@ namespace TBM2010
 				double w1 = double.Parse(wr);
 				double w2 = double.Parse(r_p);
 				double w4 = (at.fg + at.inside + at.avoid - 100 + (at.fg < at.inside ? at.inside : at.fg)) * w1 / 360d;
-				if (w2 < w4)
+				if (w2 > 0 && w2 < w4)
 				{
-					// w2 is above 0 here because w2 < w4 and w4 may be negative; a zero w2 would
-					// make the result infinite before the int cast.
+					// w2 is above 0 here, so the ratio w4 / w2 stays finite before the int
+					// cast.
 					tp = (int)((double)tp * (w4 / w2));
 					if (at.inside > 69)
 						tp = tp * ((at.inside - 60) / 5);
