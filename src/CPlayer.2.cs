@@ -771,21 +771,21 @@ namespace TBM2010
 				menpot = 0;
 			}
 
-			// tr % 100 keeps the sign of tr, so negative carries grow more negative here.
-			tr_fg = tr_fg + tr_fg % 100;
-			tr_inside = tr_inside + tr_inside % 100;
-			tr_n3pts = tr_n3pts + tr_n3pts % 100;
-			tr_offReb = tr_offReb + tr_offReb % 100;
-			tr_defReb = tr_defReb + tr_defReb % 100;
-			tr_steal = tr_steal + tr_steal % 100;
-			tr_block = tr_block + tr_block % 100;
-			tr_posit = tr_posit + tr_posit % 100;
-			tr_avoid = tr_avoid + tr_avoid % 100;
-			tr_drib = tr_drib + tr_drib % 100;
-			tr_pass = tr_pass + tr_pass % 100;
-			tr_passCre = tr_passCre + tr_passCre % 100;
-			tr_aggr = tr_aggr + tr_aggr % 100;
-			tr_lead = tr_lead + tr_lead % 100;
+			// tr % 100 keeps the sign of tr, so negative carries stay negative here.
+			tr_fg = tr_fg % 100;
+			tr_inside = tr_inside % 100;
+			tr_n3pts = tr_n3pts % 100;
+			tr_offReb = tr_offReb % 100;
+			tr_defReb = tr_defReb % 100;
+			tr_steal = tr_steal % 100;
+			tr_block = tr_block % 100;
+			tr_posit = tr_posit % 100;
+			tr_avoid = tr_avoid % 100;
+			tr_drib = tr_drib % 100;
+			tr_pass = tr_pass % 100;
+			tr_passCre = tr_passCre % 100;
+			tr_aggr = tr_aggr % 100;
+			tr_lead = tr_lead % 100;
 			foreach (CStats st in player_stats)
 			{
 				if (st != null)
