@@ -1743,8 +1743,8 @@ namespace TBM2010
             {
                 avoid = avoid - rnd.Next(110 - fg - inside);
             }
-            // Divides by duym. A 5-foot player with duym 0 throws DivideByZeroException here.
-            if (foot == 5)
+            // Divides by duym, so a 5-foot player with duym 0 skips this step.
+            if (foot == 5 && duym > 0)
             {
                 avoid = avoid - (avoid / duym);
             }
@@ -1890,14 +1890,14 @@ namespace TBM2010
             // version.
             if (pos1 == "PG" || (dunk < 60 && dunk > 39))
             {
-                if (pos1 != "C" && pos2 != "PF")
+                if (pos1 != "C" && pos1 != "PF")
                 {
                     flove = (passCre + avoid + n3pts) / 3 + (dunkCre) / 3 + rnd.Next(11);
                 }
             }
             if (pos1 == "PG" || dunk < 40)
             {
-                if (pos1 != "C" && pos2 != "PF")
+                if (pos1 != "C" && pos1 != "PF")
                 {
                     flove = (passCre + avoid + n3pts) / 3 + drib / 6 + rnd.Next(11);
                 }
@@ -2186,9 +2186,8 @@ namespace TBM2010
                 }
                 if (i < 4 && l < 6 && amplua > 3)
                 {
-                    // If l is 0 or less, this bound is 0 or negative; rnd.Next throws for negative
-                    // values and returns 0 for zero.
-                    if ((rnd.Next((l * 10) / i)) == 0)
+                    // A bound of 0 or less falls back to 3, as rando does in the roll above.
+                    if ((rnd.Next((l * 10) / i > 0 ? (l * 10) / i : 3)) == 0)
                     {
                         block = rnd.Next(20) + 70;
                         Thread.Sleep(1);
@@ -2201,9 +2200,8 @@ namespace TBM2010
                 }
                 if (i < 5 && amplua < 4)
                 {
-                    // When l is 0 or less the first test is false only if l < 6 fails; with l <= 0
-                    // it is evaluated and can throw.
-                    if ((l < 6 && rnd.Next(l * 10 / i) == 0) || (rnd.Next(123 / i) == 0))
+                    // The same fallback to 3 keeps the first test's bound positive.
+                    if ((l < 6 && rnd.Next(l * 10 / i > 0 ? l * 10 / i : 3) == 0) || (rnd.Next(123 / i) == 0))
                     {
                         steal = rnd.Next(31) + 50;
                         Thread.Sleep(1);
