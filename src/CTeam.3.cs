@@ -2161,11 +2161,11 @@ namespace TBM2010
                     roster[i].avaliable = true;
                 }
 
-                // Every player who was moved into cand_C leaves this method with injured set to
-                // false.
+                // A player in cand_C whose inj_days has dropped below 1 leaves this method with
+                // injured set to false.
                 for (int i = 0; i < 5; i++)
                 {
-                    if (cand_C[i] != null)
+                    if (cand_C[i] != null && cand_C[i].inj_days < 1)
                     {
                         cand_C[i].injured = false;
                     }
