@@ -697,13 +697,12 @@ namespace TBM2010
 						this.posInfo[0].pos1count++;
 						this.posInfo[0].overall_1 += this.roster[j].Overall();
 					}
-					// pos2 is counted at most once. A match jumps to the next slot, so the trade
-					// block below runs only when pos2 is none of the five.
+					// pos2 is counted at most once. The trade block below runs whatever pos2
+					// holds.
 					if (this.roster[j].pos2 == "C")
 					{
 						this.posInfo[4].pos2count++;
 						this.posInfo[4].overall_2 += this.roster[j].Overall();
-						continue;
 					}
 					else
 					{
@@ -711,7 +710,6 @@ namespace TBM2010
 						{
 							this.posInfo[3].pos2count++;
 							this.posInfo[3].overall_2 += this.roster[j].Overall();
-							continue;
 						}
 						else
 						{
@@ -719,7 +717,6 @@ namespace TBM2010
 							{
 								this.posInfo[2].pos2count++;
 								this.posInfo[2].overall_2 += this.roster[j].Overall();
-								continue;
 							}
 							else
 							{
@@ -727,7 +724,6 @@ namespace TBM2010
 								{
 									this.posInfo[1].pos2count++;
 									this.posInfo[1].overall_2 += this.roster[j].Overall();
-									continue;
 								}
 								else
 								{
@@ -750,60 +746,60 @@ namespace TBM2010
 							if (tp.buffer_pl_otvet[j].pos1 == "C")
 							{
 								this.posInfo[4].pos1count++;
-								this.posInfo[4].overall_1 += this.roster[j].Overall();
+								this.posInfo[4].overall_1 += tp.buffer_pl_otvet[j].Overall();
 							}
 							if (tp.buffer_pl_otvet[j].pos1 == "PF")
 							{
 								this.posInfo[3].pos1count++;
-								this.posInfo[3].overall_1 += this.roster[j].Overall();
+								this.posInfo[3].overall_1 += tp.buffer_pl_otvet[j].Overall();
 							}
 							if (tp.buffer_pl_otvet[j].pos1 == "SF")
 							{
 								this.posInfo[2].pos1count++;
-								this.posInfo[2].overall_1 += this.roster[j].Overall();
+								this.posInfo[2].overall_1 += tp.buffer_pl_otvet[j].Overall();
 							}
 							if (tp.buffer_pl_otvet[j].pos1 == "SG")
 							{
 								this.posInfo[1].pos1count++;
-								this.posInfo[1].overall_1 += this.roster[j].Overall();
+								this.posInfo[1].overall_1 += tp.buffer_pl_otvet[j].Overall();
 							}
 							if (tp.buffer_pl_otvet[j].pos1 == "PG")
 							{
 								this.posInfo[0].pos1count++;
-								this.posInfo[0].overall_1 += this.roster[j].Overall();
+								this.posInfo[0].overall_1 += tp.buffer_pl_otvet[j].Overall();
 							}
 							if (tp.buffer_pl_otvet[j].pos2 == "C")
 							{
 								this.posInfo[4].pos2count++;
-								this.posInfo[4].overall_2 += this.roster[j].Overall();
+								this.posInfo[4].overall_2 += tp.buffer_pl_otvet[j].Overall();
 							}
 							else
 							{
 								if (tp.buffer_pl_otvet[j].pos2 == "PF")
 								{
 									this.posInfo[3].pos2count++;
-									this.posInfo[3].overall_2 += this.roster[j].Overall();
+									this.posInfo[3].overall_2 += tp.buffer_pl_otvet[j].Overall();
 								}
 								else
 								{
 									if (tp.buffer_pl_otvet[j].pos2 == "SF")
 									{
 										this.posInfo[2].pos2count++;
-										this.posInfo[2].overall_2 += this.roster[j].Overall();
+										this.posInfo[2].overall_2 += tp.buffer_pl_otvet[j].Overall();
 									}
 									else
 									{
 										if (tp.buffer_pl_otvet[j].pos2 == "SG")
 										{
 											this.posInfo[1].pos2count++;
-											this.posInfo[1].overall_2 += this.roster[j].Overall();
+											this.posInfo[1].overall_2 += tp.buffer_pl_otvet[j].Overall();
 										}
 										else
 										{
 											if (tp.buffer_pl_otvet[j].pos2 == "PG")
 											{
 												this.posInfo[0].pos2count++;
-												this.posInfo[0].overall_2 += this.roster[j].Overall();
+												this.posInfo[0].overall_2 += tp.buffer_pl_otvet[j].Overall();
 											}
 										}
 									}
@@ -817,60 +813,60 @@ namespace TBM2010
 								if (tp.buffer_pl_predl[j].pos1 == "C")
 								{
 									this.posInfo[4].pos1count++;
-									this.posInfo[4].overall_1 += this.roster[j].Overall();
+									this.posInfo[4].overall_1 += tp.buffer_pl_predl[j].Overall();
 								}
 								if (tp.buffer_pl_predl[j].pos1 == "PF")
 								{
 									this.posInfo[3].pos1count++;
-									this.posInfo[3].overall_1 += this.roster[j].Overall();
+									this.posInfo[3].overall_1 += tp.buffer_pl_predl[j].Overall();
 								}
 								if (tp.buffer_pl_predl[j].pos1 == "SF")
 								{
 									this.posInfo[2].pos1count++;
-									this.posInfo[2].overall_1 += this.roster[j].Overall();
+									this.posInfo[2].overall_1 += tp.buffer_pl_predl[j].Overall();
 								}
 								if (tp.buffer_pl_predl[j].pos1 == "SG")
 								{
 									this.posInfo[1].pos1count++;
-									this.posInfo[1].overall_1 += this.roster[j].Overall();
+									this.posInfo[1].overall_1 += tp.buffer_pl_predl[j].Overall();
 								}
 								if (tp.buffer_pl_predl[j].pos1 == "PG")
 								{
 									this.posInfo[0].pos1count++;
-									this.posInfo[0].overall_1 += this.roster[j].Overall();
+									this.posInfo[0].overall_1 += tp.buffer_pl_predl[j].Overall();
 								}
 								if (tp.buffer_pl_predl[j].pos2 == "C")
 								{
 									this.posInfo[4].pos2count++;
-									this.posInfo[4].overall_2 += this.roster[j].Overall();
+									this.posInfo[4].overall_2 += tp.buffer_pl_predl[j].Overall();
 								}
 								else
 								{
 									if (tp.buffer_pl_predl[j].pos2 == "PF")
 									{
 										this.posInfo[3].pos2count++;
-										this.posInfo[3].overall_2 += this.roster[j].Overall();
+										this.posInfo[3].overall_2 += tp.buffer_pl_predl[j].Overall();
 									}
 									else
 									{
 										if (tp.buffer_pl_predl[j].pos2 == "SF")
 										{
 											this.posInfo[2].pos2count++;
-											this.posInfo[2].overall_2 += this.roster[j].Overall();
+											this.posInfo[2].overall_2 += tp.buffer_pl_predl[j].Overall();
 										}
 										else
 										{
 											if (tp.buffer_pl_predl[j].pos2 == "SG")
 											{
 												this.posInfo[1].pos2count++;
-												this.posInfo[1].overall_2 += this.roster[j].Overall();
+												this.posInfo[1].overall_2 += tp.buffer_pl_predl[j].Overall();
 											}
 											else
 											{
 												if (tp.buffer_pl_predl[j].pos2 == "PG")
 												{
 													this.posInfo[0].pos2count++;
-													this.posInfo[0].overall_2 += this.roster[j].Overall();
+													this.posInfo[0].overall_2 += tp.buffer_pl_predl[j].Overall();
 												}
 											}
 										}
