@@ -1420,6 +1420,8 @@ namespace TBM2010
                                 {
                                     MyGame.NBATeams[MyGame.user.myTeam].bot_manager = MyGame.user;
                                     MyGame.NBATeams[MyGame.user.myTeam].bot_headCoach = MyGame.NBATeams[MyGame.user.myTeam].bot_manager;
+                                    MyGame.NBATeams[MyGame.user.myTeam].manager = true;
+                                    MyGame.NBATeams[MyGame.user.myTeam].headCoach = true;
                                     MyGame.MessageAdd("Контракты", "Комиссионер лиги", "Обязанности менеджера и главного тренера Вашего клуба прийдётся" +
                                         " исполнять Вам до тех пор, пока не найдёте подходящие кандидатуры на эти посты");
                                 }
@@ -1445,6 +1447,8 @@ namespace TBM2010
                                 {
                                     MyGame.NBATeams[MyGame.user.myTeam].bot_manager = MyGame.user;
                                     MyGame.NBATeams[MyGame.user.myTeam].bot_headCoach = MyGame.NBATeams[MyGame.user.myTeam].bot_manager;
+                                    MyGame.NBATeams[MyGame.user.myTeam].manager = true;
+                                    MyGame.NBATeams[MyGame.user.myTeam].headCoach = true;
                                     MyGame.MessageAdd("Contracts", "League director", "Duties of the manager and the head coach of your" +
                                         " club should be executing by you, until you will find a suitable candidacy for these posts");
                                 }
