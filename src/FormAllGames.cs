@@ -609,6 +609,7 @@ namespace TBM2010
             if (cur_matches == null) return;
             for (int i = 0; i < 24; i++)
             {
+                if (cur_matches[i] == null) break;
                 string pt1, pt2;
                 pt1 = "";
                 pt2 = "";
@@ -635,6 +636,7 @@ namespace TBM2010
             }
             for (int i = 24; i < 41; i++)
             {
+                if (cur_matches[i] == null) break;
                 string pt1, pt2;
                 pt1 = "";
                 pt2 = "";
