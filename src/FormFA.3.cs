@@ -760,6 +760,8 @@ else
 if(god/ggg2 > MyGame.freeAgents[dataGridView1.CurrentRow.Index].bestPr_wage)
         {
          int ppp=dataGridView1.CurrentRow.Index;
+               if(dd)
+               MyGame.NBATeams[nomer_L_T].budget_plus -= MyGame.freeAgents[ppp].bestPr_wage;
                MyGame.freeAgents[ppp].bestPr_wage=(double)numericUpDown1.Value;
                MyGame.freeAgents[ppp].bestPr_team=nomer_L_T;
                MyGame.freeAgents[ppp].days_left=4;
@@ -1102,9 +1104,12 @@ if((double)zar/(int)numericUpDown2.Value > MyGame.freePerconal[dataGridView1.Cur
                MyGame.freePerconal[ppp].days_left=4;
                MyGame.freePerconal[ppp].years = (int)numericUpDown2.Value;
               // ne_prodlit is set when the ask, using a divisor of fff+0.2, still exceeds the
-              // yearly offer. It is cleared only when the offer fails to become the best.
+              // yearly offer. It is cleared when the new best offer meets the ask, or when the
+              // offer fails to become the best.
               if(otv_selim1/(fff+0.2) + zar1/fff > (double)zar/(int)numericUpDown2.Value)
                MyGame.freePerconal[ppp].ne_prodlit=true;
+              else
+               MyGame.freePerconal[ppp].ne_prodlit=false;
         }
         else
         {
