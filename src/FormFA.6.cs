@@ -693,11 +693,6 @@ namespace TBM2010
                                     }
                                 }
 
-                                // For the user's managed team, budget_plus is reduced here once
-                                // more, on top of the reduction just above.
-                                if (Program.MyGame.user.myTeam == Program.MyGame.freeAgents[d].bestPr_team && Program.MyGame.NBATeams[Program.MyGame.user.myTeam].manager)
-                                    Program.MyGame.NBATeams[Program.MyGame.user.myTeam].budget_plus -= Program.MyGame.freeAgents[d].bestPr_wage;
-
                                 // Clearing the offer here lets the agent stay available for new
                                 // offers on later days.
                                 Program.MyGame.freeAgents[d].bestPr_team = 50;
