@@ -161,9 +161,10 @@ namespace TBM2010
 						// decompressor is opened.
 						sr.BaseStream.Position = 0;
 						dstr = new DeflateStream(sr.BaseStream, CompressionMode.Decompress, false);
-						// One Read call is assumed to return all bytes; a shorter read leaves the
-						// tail zeroed and the XML fails to parse.
-						dstr.Read(buffer, 0, (int)(all));
+						// Read is repeated until all bytes are in the buffer or the stream ends.
+						int got = 0, n;
+						while(got < (int)all && (n = dstr.Read(buffer, got, (int)all - got)) > 0)
+							got += n;
 						using(MemoryStream ums = new MemoryStream(buffer, 0, (int)(all)))
 						{
 							XmlReaderSettings settings = new XmlReaderSettings();
@@ -214,7 +215,9 @@ namespace TBM2010
 				bufer = new byte[all];
 				this.ums.Position = 0;
 				dstr = new DeflateStream(this.ums, CompressionMode.Decompress, true);
-				dstr.Read(bufer, 0, (int)(all));
+				int got = 0, n;
+				while(got < (int)all && (n = dstr.Read(bufer, got, (int)all - got)) > 0)
+					got += n;
 				using(MemoryStream ms = new MemoryStream(bufer, 0, (int)(all)))
 				{
 					// The built-in data is read without the restricted XmlReader settings used for
