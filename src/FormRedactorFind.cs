@@ -176,9 +176,9 @@ namespace TBM2010
 						{
 							if(dr2[0]["logo"]!=DBNull.Value)
 							{
-								// The stream is disposed as soon as FromStream returns, while GDI+
+								// The stream is left open for the life of the image, since GDI+
 								// may still read from it when the image is drawn.
-								using(System.IO.MemoryStream ums = new System.IO.MemoryStream((Byte[])dr2[0]["logo"]))
+								System.IO.MemoryStream ums = new System.IO.MemoryStream((Byte[])dr2[0]["logo"]);
 								{
 									fp.pictureBox1.Image = System.Drawing.Image.FromStream(ums);
 								}
@@ -268,7 +268,7 @@ namespace TBM2010
 				}
 				// Reuses rs as a scratch variable; rows still holds the caller's array.
 				rs = dt.Select("team_id="+((Byte)rows[i]["team_id"]).ToString());
-				String str = ((String)rows[i]["first_name"])+" "+((String)rows[i]["last_name"])+" ("+((String)rows[i]["pos1"])+"/"+((String)rows[i]["pos2"])+str2+") "+((String)rs[0]["team_abbr"]);
+				String str = ((String)rows[i]["first_name"])+" "+((String)rows[i]["last_name"])+" ("+((String)rows[i]["pos1"])+"/"+((String)rows[i]["pos2"])+str2+") "+(rs.Length>0 ? (String)rs[0]["team_abbr"] : "");
 
 				this.listBox1.Items.Add(str);
 			}
@@ -296,7 +296,7 @@ namespace TBM2010
 				System.IO.FileStream fs;
 				// FileMode.Open throws if the file is missing; the error is shown and null is
 				// returned.
-				fs = new System.IO.FileStream(file_name, System.IO.FileMode.Open);
+				fs = new System.IO.FileStream(file_name, System.IO.FileMode.Open, System.IO.FileAccess.Read);
 				if(this.image_buf!=null)
 				{
 					this.image_buf = null;
@@ -306,7 +306,7 @@ namespace TBM2010
 				// at once.
 				fs.Read(this.image_buf, 0, (int)fs.Length);
 				fs.Dispose();
-				using (System.IO.MemoryStream ums = new System.IO.MemoryStream(this.image_buf))
+				System.IO.MemoryStream ums = new System.IO.MemoryStream(this.image_buf);
 				{
 					return System.Drawing.Image.FromStream(ums);
 				}
