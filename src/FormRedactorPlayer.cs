@@ -909,7 +909,7 @@ namespace TBM2010
         {
             try
             {
-                FileStream file = new FileStream(@file_name, FileMode.Open);
+                FileStream file = new FileStream(@file_name, FileMode.Open, FileAccess.Read);
                 if (image_buf != null)
                 {
                     image_buf = null;
@@ -927,10 +927,9 @@ namespace TBM2010
 
                 // The stream wraps image_buf itself, so the bytes held on the form are the same
                 // ones the image was decoded from.
-                using (MemoryStream stream = new MemoryStream(image_buf))
-                {
-                    return Image.FromStream(stream);
-                }
+                // The stream stays open, because the image reads from it for its whole lifetime.
+                MemoryStream stream = new MemoryStream(image_buf);
+                return Image.FromStream(stream);
             }
             catch (Exception e)
             {
