@@ -636,6 +636,10 @@ namespace TBM2010
             this.dataGridView1.Rows[11].DefaultCellStyle.BackColor = System.Drawing.Color.WhiteSmoke;
             this.dataGridView1.Rows[12].DefaultCellStyle.BackColor = System.Drawing.Color.Gold;
 
+            for (i = 0; i < 12; i++)
+                if (subs[i] != null && subs[i].injured == true)
+                    this.dataGridView1.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.LightPink;
+
             dataGridView1[0, 0].Value = "C";
             dataGridView1[0, 1].Value = "PF";
             dataGridView1[0, 2].Value = "SF";
