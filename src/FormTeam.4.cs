@@ -420,8 +420,8 @@ namespace TBM2010
 				}
 				
 				// Finds the chosen player by short name; if two players share a short name, the
-				// last matching slot wins. If nothing matches, k stays 0 and slot 0 is made
-				// captain.
+				// last matching slot wins. If nothing matches, no player is made captain.
+				k = -1;
 				for (int i =0 ;i<15 ;i++)
 				{
 					if (MyGame.NBATeams[team].roster[i] != null)
@@ -429,6 +429,11 @@ namespace TBM2010
 					{
 						k = i;
 					}
+				}
+				if (k < 0)
+				{
+					Zapolnitel();
+					return;
 				}
 				// Example: a player with lead 60 becomes captain with lead 70; if he is replaced
 				// later, he drops back to 60.
@@ -495,6 +500,8 @@ namespace TBM2010
 					MyGame.NBATeams[team].roster[so_capt_ord].so_capt = false;				
 					MyGame.NBATeams[team].roster[so_capt_ord].lead = MyGame.NBATeams[team].roster[so_capt_ord].lead - 5;
 				}
+				// If nothing matches, no player is made second captain.
+				k = -1;
 						for (int i =0 ;i<15 ;i++)
 						{
 							if (MyGame.NBATeams[team].roster[i]!= null)
@@ -504,6 +511,11 @@ namespace TBM2010
 								k = i;
 							}
 							}
+						}
+						if (k < 0)
+						{
+							Zapolnitel();
+							return;
 						}
 						MyGame.NBATeams[team].roster[k].so_capt = true;
 						MyGame.NBATeams[team].roster[k].lead = MyGame.NBATeams[team].roster[k].lead + 5;
