@@ -449,9 +449,9 @@ namespace TBM2010
         {
             if (tl != null) { tl = null; }
             tl = MyGame.GetTransfList();
-            // An empty transfer list is signalled by a null first element; the grid then keeps its
-            // previous rows.
-            if (tl[0] == null) { return; }
+            // An empty transfer list is signalled by a null first element; the grid is then
+            // emptied.
+            if (tl[0] == null) { dataGridView1.RowCount = 0; return; }
             // Row count must be set before Obnovit writes cells by index, or the indexer goes out
             // of range.
             dataGridView1.RowCount = tl.Length;
