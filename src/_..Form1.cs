@@ -78,9 +78,9 @@ namespace TBM2010 {
 						// When nobody has bid yet (bestPr_wage 0), the offer is exactly the wanted
 						// wage. This beats 0, so the first bidder always takes the lead.
 						fc1 = MyGame.freePerconal[p].wageWant();
-					} else if (season && MyGame.freePerconal[p].headCoach && MyGame.NBATeams[t].bot_headCoach.years < 3 && (MyGame.NBATeams[t].bot_headCoach.Overall() + 20) < MyGame.freePerconal[p].Overall() && MyGame.freePerconal[p].bestPr_wage > 0) {
+					} else if (season && MyGame.freePerconal[p].headCoach && (MyGame.NBATeams[t].bot_headCoach == null || (MyGame.NBATeams[t].bot_headCoach.years < 3 && (MyGame.NBATeams[t].bot_headCoach.Overall() + 20) < MyGame.freePerconal[p].Overall())) && MyGame.freePerconal[p].bestPr_wage > 0) {
 						fc1 = MyGame.freePerconal[p].wageWant() + MyGame.freePerconal[p].wageWant() * random.Next(t_free_budget) / 100d + MyGame.freePerconal[p].wageWant() * random.Next(43 - MyGame.NBATeams[t].prestige_place) / 100d;
-					} else if (season && MyGame.freePerconal[p].headCoach && MyGame.NBATeams[t].bot_headCoach.years < 3 && (MyGame.NBATeams[t].bot_headCoach.Overall() + 20) < MyGame.freePerconal[p].Overall()) {
+					} else if (season && MyGame.freePerconal[p].headCoach && (MyGame.NBATeams[t].bot_headCoach == null || (MyGame.NBATeams[t].bot_headCoach.years < 3 && (MyGame.NBATeams[t].bot_headCoach.Overall() + 20) < MyGame.freePerconal[p].Overall()))) {
 						fc1 = MyGame.freePerconal[p].wageWant();
 					} else {
 						++p;
@@ -186,9 +186,9 @@ namespace TBM2010 {
 							fc2 = MyGame.freePerconal[n].wageWant() + MyGame.freePerconal[n].wageWant() * t_free_budgetM / 100d + MyGame.freePerconal[n].wageWant() * random.Next(43 - MyGame.NBATeams[t].prestige_place) / 100d;
 						} else if (!season && MyGame.freePerconal[n].avaliable && MyGame.freePerconal[n].manager) {
 							fc2 = MyGame.freePerconal[n].wageWant();
-						} else if (season && MyGame.freePerconal[n].manager && MyGame.NBATeams[t].bot_manager.years < 3 && (MyGame.NBATeams[t].bot_manager.Overall() + 20) < MyGame.freePerconal[n].Overall() && MyGame.freePerconal[n].bestPr_wage > 0) {
+						} else if (season && MyGame.freePerconal[n].manager && (MyGame.NBATeams[t].bot_manager == null || (MyGame.NBATeams[t].bot_manager.years < 3 && (MyGame.NBATeams[t].bot_manager.Overall() + 20) < MyGame.freePerconal[n].Overall())) && MyGame.freePerconal[n].bestPr_wage > 0) {
 							fc2 = MyGame.freePerconal[n].wageWant() + MyGame.freePerconal[n].wageWant() * t_free_budgetM / 100d + MyGame.freePerconal[n].wageWant() * random.Next(43 - MyGame.NBATeams[t].prestige_place) / 100d;
-						} else if (season && MyGame.freePerconal[n].manager && MyGame.NBATeams[t].bot_manager.years < 3 && (MyGame.NBATeams[t].bot_manager.Overall() + 20) < MyGame.freePerconal[n].Overall()) {
+						} else if (season && MyGame.freePerconal[n].manager && (MyGame.NBATeams[t].bot_manager == null || (MyGame.NBATeams[t].bot_manager.years < 3 && (MyGame.NBATeams[t].bot_manager.Overall() + 20) < MyGame.freePerconal[n].Overall()))) {
 							fc2 = MyGame.freePerconal[n].wageWant();
 						} else {
 							n++;
