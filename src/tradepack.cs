@@ -106,6 +106,10 @@ namespace TBM2010
                 buffer_pick_otvet[i] = tp.buffer_pick_otvet[i];
                 orderList_predl[i] = tp.orderList_predl[i];
                 orderList_otvet[i] = tp.orderList_otvet[i];
+                buffer_pl_predl_ID[i] = tp.buffer_pl_predl_ID[i];
+                buffer_pl_otvet_ID[i] = tp.buffer_pl_otvet_ID[i];
+                buffer_pick_predl_ID[i] = tp.buffer_pick_predl_ID[i];
+                buffer_pick_otvet_ID[i] = tp.buffer_pick_otvet_ID[i];
             }
         }
         // уничтожение всех массивов
@@ -287,11 +291,11 @@ namespace TBM2010
             short kol = 0; // подсчитаем, сколько же игроков имеется в обмене
             for (i = 0; i < 5; i++)
             {
-                if (who == "predl" && buffer_pick_predl[i] != null)
+                if (who == "predl" && buffer_pl_predl[i] != null)
                 {
                     kol++;
                 }
-                if (who == "otvet" && buffer_pick_otvet[i] != null)
+                if (who == "otvet" && buffer_pl_otvet[i] != null)
                 {
                     kol++;
                 }
