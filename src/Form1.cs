@@ -2487,7 +2487,9 @@ namespace TBM2010
             // the beginning, or it would hit the end of the stream at once.
             mc.Position = 0;
             gzi = new DeflateStream(mc, CompressionMode.Decompress);
-            gzi.Read(sib, 0, (int)n2);
+            int got = 0, n;
+            while (got < (int)n2 && (n = gzi.Read(sib, got, (int)n2 - got)) > 0)
+                got += n;
             MemoryStream mdata;
             mdata = new MemoryStream(sib, 0, (int)n2);
             DataSet ds = new DataSet();
@@ -2577,7 +2579,9 @@ namespace TBM2010
                         b1 = new byte[n2];
                         m1.Position = 0;
                         gz1 = new DeflateStream(m1, CompressionMode.Decompress);
-                        gz1.Read(b1, 0, (int)n2);
+                        int got = 0, n;
+                        while (got < (int)n2 && (n = gz1.Read(b1, got, (int)n2 - got)) > 0)
+                            got += n;
                         MemoryStream m2;
                         m2 = new MemoryStream(b1, 0, (int)n2);
                         DataSet ds = new System.Data.DataSet();
