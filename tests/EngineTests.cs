@@ -122,6 +122,21 @@ namespace TBM2010.Tests
         }
 
         [Fact]
+        public void ShotClockRunningOutWithWholeMinutesLeftIsATurnover()
+        {
+            var g = TestGame.Create(headCoach: false);
+            OnScreen(g, Game(g, 1));
+            CPlayer pg = g.home_t.PG;
+            int lost = pg.st_turnover;
+            g.quat = g.mt.quat = 2;
+            g.mt.minute = 5;
+            g.mt.second = 0;
+            g.mt.shot = 0;
+            Assert.Equal(3, g.End_game(pg));
+            Assert.Equal(lost + 1, pg.st_turnover);
+        }
+
+        [Fact]
         public void PlayoffSeriesMovesOnAtFourWinsUpToAChampion()
         {
             var g = TestGame.Create(headCoach: false);

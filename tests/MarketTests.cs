@@ -140,6 +140,40 @@ namespace TBM2010.Tests
             }
         }
 
+        [Fact]
+        public void PlayerCountCountsPlayersNotPicks()
+        {
+            var g = TestGame.Create();
+            var tp = new TradePack { predl = 0, otvet = 1 };
+            tp.AddPlayer("predl", g.NBATeams[0].roster[0]);
+            tp.AddPlayer("predl", g.NBATeams[0].roster[1]);
+            tp.AddPick("otvet", g.NBATeams[1].draftPicks.First(x => x != null));
+            Assert.Equal(2, tp.PlayerCount("predl"));
+            Assert.Equal(0, tp.PlayerCount("otvet"));
+        }
+
+        [Fact]
+        public void TransferListEmptiedOnARefreshKeepsNoStaleRows()
+        {
+            var g = TestGame.Create();
+            for (int t = 0; t < g.kolvo_teams; t++)
+                foreach (var p in g.NBATeams[t].roster.Where(p => p != null))
+                    p.transfer_list = false;
+            var listed = g.NBATeams[0].roster[0];
+            listed.transfer_list = true;
+            using (var f = new FormTransferList(true))
+            {
+                f.MyGame = g;
+                var fill = typeof(FormTransferList).GetMethod("Zapolnitel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                var grid = (DataGridView)f.Controls.Find("dataGridView1", true)[0];
+                fill.Invoke(f, null);
+                Assert.Equal(1, grid.RowCount);
+                listed.transfer_list = false;
+                fill.Invoke(f, null);
+                Assert.Equal(0, grid.RowCount);
+            }
+        }
+
         // Two computer clubs, interest of each side computed as TradeDay does.
         static TradePack Pack(CMyDoc g, int p, int o, bool good)
         {

@@ -197,12 +197,15 @@ namespace TBM2010.Tests
             Assert.NotEqual(50, champ);
             CPlayer veteran = g.NBATeams[0].roster.First(p => p != null);
             int age = veteran.age;
+            // training points past whole rating points carry over once
+            veteran.tr_fg = 250;
 
             WithUser(() => Call(TestGame.Main, "startseasonToolStripMenuItem_Click"));
 
             Assert.Equal(g.first + 1, g.year);
             Assert.Equal(champ, g.awards[0].NBAChamp);
             Assert.Equal(age + 1, veteran.age);
+            Assert.Equal(50, veteran.tr_fg);
             var games = g.match_days.Where(d => d != null).SelectMany(d => d.today_games.Where(m => m != null)).ToArray();
             for (int t = 0; t < g.kolvo_teams; t++)
                 Assert.Equal(82, games.Count(m => m.home_team == t || m.away_team == t));

@@ -85,6 +85,19 @@ namespace TBM2010.Tests
             }
         }
 
+        [Fact]
+        public void InjuredStarterRestedByReorderStaysInjured()
+        {
+            var g = TestGame.Create();
+            CTeam team = g.NBATeams[0];
+            CPlayer p = team.roster[0];
+            p.injured = true;
+            p.inj_days = 10;
+            p.stamina = 600;
+            team.reorder();
+            Assert.True(p.injured);
+        }
+
         static FormTactics Tactics(CMyDoc g)
         {
             var f = new FormTactics(true);
