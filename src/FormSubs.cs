@@ -778,7 +778,7 @@ namespace TBM2010
         /*
          * sub_C .. sub_PG
          *
-         * Ставят выбранного игрока на позицию, как замена в движке (CMyDoc.25.cs).
+         * Ставят выбранного игрока на позицию, как замена в движке (CMyDoc.Substitutions.cs).
          */
         private void sub_C(object sender, EventArgs e) { SubTo(0); }
         private void sub_PF(object sender, EventArgs e) { SubTo(1); }
