@@ -13,7 +13,7 @@ namespace TBM2010.Tests
             return g.freeAgents.First(a => a != null && a.want_wage < 1 && a.bestPr_team == 50);
         }
 
-        // The user's offer as FormFA.3 records it when the player will accept (ne_primet false).
+        // The user's offer as FormFA.OfferLink.cs records it when the player will accept (ne_primet false).
         static void Offer(CMyDoc g, CPlayer a)
         {
             a.bestPr_wage = a.want_wage;

@@ -481,7 +481,7 @@ namespace TBM2010
                                         Program.MyGame.freeAgents[d].avaliable = false;
                                         Program.MyGame.NBATeams[Program.MyGame.freeAgents[d].bestPr_team].player_plus++;
                                         // budget_plus is raised for every team but the user's
-                                        // managed one, whose offer already reserved it (FormFA.3).
+                                        // managed one, whose offer already reserved it (FormFA.OfferLink.cs).
                                         if (Program.MyGame.user.myTeam != Program.MyGame.freeAgents[d].bestPr_team || !Program.MyGame.NBATeams[Program.MyGame.user.myTeam].manager)
                                             Program.MyGame.NBATeams[Program.MyGame.freeAgents[d].bestPr_team].budget_plus += Program.MyGame.freeAgents[d].bestPr_wage;
 
