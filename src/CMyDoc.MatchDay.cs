@@ -55,14 +55,14 @@ namespace TBM2010
             {
                 int len = freePerconal.Length;
                 // The coach is removed from the pool only when add_personal accepts him. Otherwise
-                // len stays the same and the array is rebuilt with the same members.
+                // len and x_freePerconal stay the same and the array is rebuilt with the same members.
                 if (NBATeams[t].add_personal(freePerconal[x]))
                 {
                     freePerconal[x] = null;             // освобождаем элемент массива в исходном списке
                     len--;
+                    x_freePerconal--;
                 }
                 CPersonal[] temp = new CPersonal[len];  // новый массив
-                x_freePerconal--;
                 b = 0;
                 for (a = 0; a < freePerconal.Length; a++)
                 {

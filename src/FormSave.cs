@@ -471,7 +471,9 @@ namespace TBM2010
                         bytes = new byte[all];
                         rs = new StreamReader(files[h] + "\\game.tbm");
                         stream = new DeflateStream(rs.BaseStream, CompressionMode.Decompress);
-                        stream.Read(bytes, 0, (int)all);
+                        int got = 0, n;
+                        while (got < (int)all && (n = stream.Read(bytes, got, (int)all - got)) > 0)
+                            got += n;
                         stream.Dispose();
                         rs.Dispose();
                     }

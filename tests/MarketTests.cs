@@ -153,6 +153,23 @@ namespace TBM2010.Tests
         }
 
         [Fact]
+        public void StaffMemberAClubHasNoRoomForStaysInThePoolAndThePoolKeepsItsEnd()
+        {
+            var g = TestGame.Create();
+            var full = g.NBATeams[0];
+            for (int i = 0; i < 10; i++)
+                if (full.personal[i] == null)
+                    full.personal[i] = new CPersonal();
+            var pl = g.freePerconal.First(p => p != null && !p.headCoach && !p.manager && !p.president);
+            int count = g.freePerconal.Count(p => p != null);
+            g.PerstoTeam(pl, 0);
+            Assert.Contains(pl, g.freePerconal);
+            g.add_to_FPerc(new CPersonal());
+            Assert.Equal(count + 1, g.freePerconal.Count(p => p != null));
+            Assert.Null(g.freePerconal[g.freePerconal.Length - 1]);
+        }
+
+        [Fact]
         public void TransferListEmptiedOnARefreshKeepsNoStaleRows()
         {
             var g = TestGame.Create();
