@@ -55,7 +55,8 @@ namespace TBM2010
             {
                 int len = freePerconal.Length;
                 // The coach is removed from the pool only when add_personal accepts him. Otherwise
-                // len and x_freePerconal stay the same and the array is rebuilt with the same members.
+                // len and x_freePerconal stay the same and the array is rebuilt with the same
+                // members.
                 if (NBATeams[t].add_personal(freePerconal[x]))
                 {
                     freePerconal[x] = null;             // освобождаем элемент массива в исходном списке
